@@ -1,0 +1,77 @@
+using System.Collections;
+using UnityEngine;
+namespace iTManager {
+	/// <summary>
+	/// Implements every member of IiTweenProperty, but only the settings that apply to this audio
+	/// effect are public. All other members are explicit interface implementations, so they can be
+	/// reached only through an IiTweenProperty reference. This keeps callers from setting options
+	/// the effect does not use.
+	/// </summary>
+	public class AudioFrom : IiTweenProperty {
+		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		float? IiTweenProperty.a { get; set; }
+		float? IiTweenProperty.alpha { get; set; }
+		float? IiTweenProperty.amount_float { get; set; }
+		Vector3? IiTweenProperty.amount_Vector3 { get; set; }
+		AudioClip IiTweenProperty.audioclip { get; set; }
+		/// <summary>
+		/// The AudioSource whose volume and pitch are animated. It is public because this effect
+		/// uses it.
+		/// </summary>
+		public AudioSource audiosource { get; set; }
+		string IiTweenProperty.axis { get; set; }
+		float? IiTweenProperty.b { get; set; }
+		Color? IiTweenProperty.color { get; set; }
+		public float? delay { get; set; }
+		public iTweenBase.EaseType easetype { get; set; }
+		Color? IiTweenProperty.from_Color { get; set; }
+		Rect? IiTweenProperty.from_Rect { get; set; }
+		Vector2? IiTweenProperty.from_Vector2 { get; set; }
+		Vector3? IiTweenProperty.from_Vector3 { get; set; }
+		float? IiTweenProperty.from_float { get; set; }
+		float? IiTweenProperty.g { get; set; }
+		public bool ignoretimescale { get; set; }
+		bool IiTweenProperty.includechildren { get; set; }
+		bool IiTweenProperty.islocal { get; set; }
+		float? IiTweenProperty.lookahead { get; set; }
+		Transform IiTweenProperty.looktarget_Transform { get; set; }
+		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
+		float? IiTweenProperty.looktime { get; set; }
+		public iTweenBase.LoopType looptype { get; set; }
+		bool IiTweenProperty.movetopath { get; set; }
+		public string name { get; set; }
+		bool IiTweenProperty.orienttopath { get; set; }
+		Transform[] IiTweenProperty.path_Transform { get; set; }
+		Vector3[] IiTweenProperty.path_Vector3 { get; set; }
+		/// <summary>
+		/// Nullable, so "not set" (null) can be told apart from a real value such as 0.
+		/// </summary>
+		public float? pitch { get; set; }
+		Transform IiTweenProperty.position_Transform { get; set; }
+		Vector3? IiTweenProperty.position_Vector3 { get; set; }
+		float? IiTweenProperty.r { get; set; }
+		Transform IiTweenProperty.rotation_Transform { get; set; }
+		Vector3? IiTweenProperty.rotation_Vector3 { get; set; }
+		Transform IiTweenProperty.scale_Transform { get; set; }
+		Vector3? IiTweenProperty.scale_Vector3 { get; set; }
+		Space IiTweenProperty.space { get; set; }
+		float? IiTweenProperty.speed { get; set; }
+		public float? time { get; set; }
+		Color? IiTweenProperty.to_Color { get; set; }
+		Rect? IiTweenProperty.to_Rect { get; set; }
+		Vector2? IiTweenProperty.to_Vector2 { get; set; }
+		Vector3? IiTweenProperty.to_Vector3 { get; set; }
+		float? IiTweenProperty.to_float { get; set; }
+		public float? volume { get; set; }
+		float? IiTweenProperty.x { get; set; }
+		float? IiTweenProperty.y { get; set; }
+		float? IiTweenProperty.z { get; set; }
+		/// <summary>
+		/// The whole table is built by iTweenProperty.GetProperties from this object. To change
+		/// what goes into the table, change the public or explicit members above, not this method.
+		/// </summary>
+		public Hashtable ToHastable() {
+			return iTweenProperty.GetProperties(this);
+		}
+	}
+}

@@ -1,0 +1,217 @@
+using System;
+using System.Collections;
+using UnityEngine;
+
+namespace iTManager
+{
+	///	<summary>
+	///	MoveFrom対象のプロパティ.
+	///	</summary>
+	public class MoveFrom : IiTweenProperty
+	{
+		/// <summary>
+		/// MoveFrom exposes path, position, per-axis, islocal, movetopath and look options. The
+		/// amount, rotation, scale and colour members are explicit and hidden.
+		/// </summary>
+		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+
+		Nullable<float> IiTweenProperty.a { get; set; }
+
+		Nullable<float> IiTweenProperty.alpha { get; set; }
+
+		Nullable<float> IiTweenProperty.amount_float { get; set; }
+
+		Nullable<Vector3> IiTweenProperty.amount_Vector3 { get; set; }
+
+		AudioClip IiTweenProperty.audioclip { get; set; }
+
+		AudioSource IiTweenProperty.audiosource { get; set; }
+
+		public string axis { get; set; }
+
+		Nullable<float> IiTweenProperty.b { get; set; }
+
+		Nullable<Color> IiTweenProperty.color { get; set; }
+
+		/// <summary>
+		/// Null means no delay, which keeps it apart from an explicit zero.
+		/// </summary>
+		public Nullable<float> delay { get; set; }
+
+		/// <summary>
+		/// Easing aliases:
+		/// linear
+		///			 easeInQuad
+		///			 easeOutQuad
+		///			 easeInOutQuad
+		///			 easeInCubic
+		///			 easeOutCubic
+		///			 easeInOutCubic
+		///			 easeInQuart
+		///			 easeOutQuart
+		///			 easeInOutQuart
+		///			 easeInQuint
+		///			 easeOutQuint
+		///			 easeInOutQuint
+		///			 easeInSine
+		///			 easeOutSine
+		///			 easeInOutSine
+		///			 easeInExpo
+		///			 easeOutExpo
+		///			 easeInOutExpo
+		///			 easeInCirc
+		///			 easeOutCirc
+		///			 easeInOutCirc
+		///			 easeInBounce
+		///			 easeOutBounce
+		///			 easeInOutBounce
+		///			 easeInBack
+		///			 easeOutBack
+		///			 easeInOutBack
+		///			 easeInElastic
+		///			 easeOutElastic
+		///			 easeInOutElastic
+		/// </summary>
+		public iTweenBase.EaseType easetype { get; set; }
+
+		Nullable<Color> IiTweenProperty.from_Color { get; set; }
+
+		Nullable<Rect> IiTweenProperty.from_Rect { get; set; }
+
+		Nullable<Vector2> IiTweenProperty.from_Vector2 { get; set; }
+
+		Nullable<Vector3> IiTweenProperty.from_Vector3 { get; set; }
+
+		Nullable<float> IiTweenProperty.from_float { get; set; }
+
+		Nullable<float> IiTweenProperty.g { get; set; }
+
+		/// <summary>
+		/// Whether or not to ignore Time.timescale.  If set to true the animation will take the same amount of real time to compelte regardless of Time.timescale.
+		///
+		/// ※デフォルト値はfalseです。超大事。
+		/// </summary>
+		public bool ignoretimescale { get; set; }
+
+		bool IiTweenProperty.includechildren { get; set; }
+
+		/// <summary>
+		/// Chooses whether the start values are read in local or world coordinates. A bool left
+		/// unset means world.
+		/// </summary>
+		public bool islocal { get; set; }
+
+		/// <summary>
+		/// Applies only to Look type events.  Whether or not to orient the transform along the path while looking at the target.
+		/// </summary>
+		public Nullable<float> lookahead { get; set; }
+
+		/// <summary>
+		/// A target object to point towards.
+		/// </summary>
+		public UnityEngine.Transform looktarget_Transform { get; set; }
+
+		public Nullable<UnityEngine.Vector3> looktarget_Vector3 { get; set; }
+
+		/// <summary>
+		/// The time in seconds the object will take to look at the target.  Does not apply if you are setting move speed instead.
+		/// </summary>
+		public Nullable<float> looktime { get; set; }
+
+		/// <summary>
+		///	Whether to rewind, pingPong or loop the tween.
+		///
+		/// LoopType
+		/// none - Do not loop iTween.  One shot only.
+		/// loop - Do loop iTween.  Start back at the beginning once finished.
+		/// pingPong - Do loop iTween. Go back and forth between the start and end.
+		/// </summary>
+		public iTweenBase.LoopType looptype { get; set; }
+
+		/// <summary>
+		/// Controls whether the object is first placed at the start of the path. orienttopath
+		/// depends on it being true.
+		/// </summary>
+		public bool movetopath { get; set; }
+
+		/// <summary>
+		/// The name the tween will be named.  Useful for stopping iTween via name (iTween.StopByName(“tweenName”)).
+		/// </summary>
+		public string name { get; set; }
+
+		/// <summary>
+		/// Whether or not to orient the transform along the path while moving.  Requires movetopath to also be set to true.
+		/// </summary>
+		public bool orienttopath { get; set; }
+
+		public UnityEngine.Transform[] path_Transform { get; set; }
+
+		/// <summary>
+		/// A path can be given as Transforms or as Vector3 points. Set only one of the two, since a
+		/// null array is the unset state of each.
+		/// </summary>
+		public UnityEngine.Vector3[] path_Vector3 { get; set; }
+
+		Nullable<float> IiTweenProperty.pitch { get; set; }
+
+		public UnityEngine.Transform position_Transform { get; set; }
+
+		/// <summary>
+		/// The point form of position_Transform. Setting it makes x, y and z ignored.
+		/// </summary>
+		public Nullable<UnityEngine.Vector3> position_Vector3 { get; set; }
+
+		Nullable<float> IiTweenProperty.r { get; set; }
+
+		UnityEngine.Transform IiTweenProperty.rotation_Transform { get; set; }
+
+		Nullable<UnityEngine.Vector3> IiTweenProperty.rotation_Vector3 { get; set; }
+
+		UnityEngine.Transform IiTweenProperty.scale_Transform { get; set; }
+
+		Nullable<UnityEngine.Vector3> IiTweenProperty.scale_Vector3 { get; set; }
+
+		UnityEngine.Space IiTweenProperty.space { get; set; }
+
+		/// <summary>
+		/// A value in units per second.  Overrides time.
+		/// </summary>
+		public Nullable<float> speed { get; set; }
+
+		/// <summary>
+		/// The time in seconds the animation will take to complete. （And time begins after it's returned to iTween.）
+		/// </summary>
+		public Nullable<float> time { get; set; }
+
+		Nullable<Color> IiTweenProperty.to_Color { get; set; }
+
+		Nullable<Rect> IiTweenProperty.to_Rect { get; set; }
+
+		Nullable<Vector2> IiTweenProperty.to_Vector2 { get; set; }
+
+		Nullable<Vector3> IiTweenProperty.to_Vector3 { get; set; }
+
+		Nullable<float> IiTweenProperty.to_float { get; set; }
+
+		Nullable<float> IiTweenProperty.volume { get; set; }
+
+		/// <summary>
+		/// The amount added to your current x, y, z values.  Does not fire if position_Vector3 is specified.
+		/// </summary>
+		public Nullable<float> x { get; set; }
+
+		public Nullable<float> y { get; set; }
+
+		public Nullable<float> z { get; set; }
+
+		/// <summary>
+		/// Convert to a hashtable from your own properties.
+		/// </summary>
+		public Hashtable ToHastable()
+		{
+			// Builds the engine's table through GetProperties, the same helper the other option
+			// sets use.
+			return iTweenProperty.GetProperties(this);
+		}
+	}
+}

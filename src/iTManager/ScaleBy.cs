@@ -1,0 +1,139 @@
+using UnityEngine;
+using System;
+using System.Collections;
+
+namespace iTManager
+{
+    /// <summary>
+    /// Settings for multiplying a game object's current scale over time. Its members match
+    /// ScaleAdd; only the class type differs.
+    /// </summary>
+    public class ScaleBy : IiTweenProperty
+    {
+        /// <summary>
+        /// The factor applied to the current scale, per axis.
+        /// </summary>
+        public Nullable<Vector3> amount_Vector3 { get; set; }
+
+        public Nullable<float> delay { get; set; }
+
+        public iTweenBase.EaseType easetype { get; set; }
+
+        public bool ignoretimescale { get; set; }
+
+        public iTweenBase.LoopType looptype { get; set; }
+
+        public string name { get; set; }
+
+        /// <summary>
+        /// Nullable, so speed or time can be given or left unset.
+        /// </summary>
+        public Nullable<float> speed { get; set; }
+
+        public Nullable<float> time { get; set; }
+
+        /// <summary>
+        /// Per-axis factors that can be set one at a time.
+        /// </summary>
+        public Nullable<float> x { get; set; }
+
+        public Nullable<float> y { get; set; }
+
+        public Nullable<float> z { get; set; }
+
+        /// <summary>
+        /// The table comes from the same shared helper as the other classes, keeping the keys
+        /// consistent.
+        /// </summary>
+        public Hashtable ToHastable()
+        {
+            return iTweenProperty.GetProperties(this);
+        }
+
+        /// <summary>
+        /// Members this tween does not use, implemented explicitly for the interface.
+        /// </summary>
+        iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+
+        Nullable<float> IiTweenProperty.a { get; set; }
+
+        Nullable<float> IiTweenProperty.alpha { get; set; }
+
+        Nullable<float> IiTweenProperty.amount_float { get; set; }
+
+        AudioClip IiTweenProperty.audioclip { get; set; }
+
+        AudioSource IiTweenProperty.audiosource { get; set; }
+
+        string IiTweenProperty.axis { get; set; }
+
+        Nullable<float> IiTweenProperty.b { get; set; }
+
+        Nullable<Color> IiTweenProperty.color { get; set; }
+
+        Nullable<Color> IiTweenProperty.from_Color { get; set; }
+
+        Nullable<Rect> IiTweenProperty.from_Rect { get; set; }
+
+        Nullable<Vector2> IiTweenProperty.from_Vector2 { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.from_Vector3 { get; set; }
+
+        Nullable<float> IiTweenProperty.from_float { get; set; }
+
+        Nullable<float> IiTweenProperty.g { get; set; }
+
+        bool IiTweenProperty.includechildren { get; set; }
+
+        /// <summary>
+        /// islocal is hidden, as in ScaleAdd.
+        /// </summary>
+        bool IiTweenProperty.islocal { get; set; }
+
+        Nullable<float> IiTweenProperty.lookahead { get; set; }
+
+        Transform IiTweenProperty.looktarget_Transform { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.looktarget_Vector3 { get; set; }
+
+        Nullable<float> IiTweenProperty.looktime { get; set; }
+
+        bool IiTweenProperty.movetopath { get; set; }
+
+        bool IiTweenProperty.orienttopath { get; set; }
+
+        Transform[] IiTweenProperty.path_Transform { get; set; }
+
+        Vector3[] IiTweenProperty.path_Vector3 { get; set; }
+
+        Nullable<float> IiTweenProperty.pitch { get; set; }
+
+        Transform IiTweenProperty.position_Transform { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.position_Vector3 { get; set; }
+
+        Nullable<float> IiTweenProperty.r { get; set; }
+
+        Transform IiTweenProperty.rotation_Transform { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.rotation_Vector3 { get; set; }
+
+        Transform IiTweenProperty.scale_Transform { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.scale_Vector3 { get; set; }
+
+        Space IiTweenProperty.space { get; set; }
+
+        Nullable<Color> IiTweenProperty.to_Color { get; set; }
+
+        Nullable<Rect> IiTweenProperty.to_Rect { get; set; }
+
+        Nullable<Vector2> IiTweenProperty.to_Vector2 { get; set; }
+
+        Nullable<Vector3> IiTweenProperty.to_Vector3 { get; set; }
+
+        Nullable<float> IiTweenProperty.to_float { get; set; }
+
+        Nullable<float> IiTweenProperty.volume { get; set; }
+    }
+}

@@ -1,0 +1,144 @@
+using System.Collections;
+using UnityEngine;
+
+namespace iTManager
+{
+	/// <summary>
+	/// 缩放
+	/// </summary>
+	public class ScaleUpdate:IiTweenProperty
+	{
+		#region public attributes
+
+		/// <summary>
+		/// 时长
+		/// </summary>
+		public float?  time{get;set;}
+
+		/// <summary>
+		/// 延迟
+		/// </summary>
+		float?  IiTweenProperty.delay{get;set;}
+
+		/// <summary>
+		/// x轴的缩放量
+		/// </summary>
+		public float?  x{get;set;}
+
+		/// <summary>
+		/// y轴的缩放量
+		/// </summary>
+		public float?  y{get;set;}
+
+		/// <summary>
+		/// z轴的缩放量
+		/// </summary>
+		public float?  z{get;set;}
+
+		/// <summary>
+		/// 名称
+		/// </summary>
+		string IiTweenProperty.name{get;set;}
+
+		/// <summary>
+		/// 缩放参照的坐标系
+		/// </summary>
+		Space IiTweenProperty.space{get;set;}
+
+		/// <summary>
+		/// 使用本地空间替代世界空间进行插值计算
+		/// </summary>
+		bool IiTweenProperty.islocal{get;set;}
+
+		/// <summary>
+		/// 不受Time.TimeScale时间缩放影响
+		/// </summary>
+		bool IiTweenProperty.ignoretimescale{get;set;}
+
+		/// <summary>
+		/// 目标缩放量
+		/// </summary>
+		public Transform scale_Transform{get;set;}
+
+		/// <summary>
+		/// 目标缩放量
+		/// </summary>
+		public Vector3? scale_Vector3{get;set;}
+
+		/// <summary>
+		/// 动画类型
+		/// </summary>
+		iTweenBase.LoopType  IiTweenProperty.looptype{get;set;}
+
+		/// <summary>
+		/// 差值曲线类型
+		/// </summary>
+		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+
+		/// <summary>
+		/// 移动速率
+		/// </summary>
+		float?  IiTweenProperty.speed{get;set;}
+		#endregion
+
+		#region unused attributes
+
+		/// <summary>
+		/// Delay, name, ignoretimescale, looptype, easetype and speed sit explicitly in the section
+		/// above, and these sit here with them. A ScaleUpdate variable therefore shows only time,
+		/// x, y, z and the two scale targets. Anything set on the hidden members has to go through
+		/// an IiTweenProperty reference. Move a member to public only if the per-frame scale should
+		/// really accept it.
+		/// </summary>
+		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		float?  IiTweenProperty.a{get;set;}
+		float?  IiTweenProperty.alpha{get;set;}
+		float?  IiTweenProperty.amount_float{get;set;}
+		Vector3? IiTweenProperty.amount_Vector3{get;set;}
+		AudioClip IiTweenProperty.audioclip{get;set;}
+		AudioSource IiTweenProperty.audiosource{get;set;}
+		string IiTweenProperty.axis{get;set;}
+		float?  IiTweenProperty.b{get;set;}
+		Color? IiTweenProperty.color{get;set;}
+		Color? IiTweenProperty.from_Color{get;set;}
+		Rect? IiTweenProperty.from_Rect{get;set;}
+		Vector2? IiTweenProperty.from_Vector2{get;set;}
+		Vector3? IiTweenProperty.from_Vector3{get;set;}
+		float?  IiTweenProperty.from_float{get;set;}
+		float?  IiTweenProperty.g{get;set;}
+		bool IiTweenProperty.includechildren{get;set;}
+		float?  IiTweenProperty.lookahead{get;set;}
+		Transform IiTweenProperty.looktarget_Transform{get;set;}
+		Vector3? IiTweenProperty.looktarget_Vector3{get;set;}
+		float?  IiTweenProperty.looktime{get;set;}
+		bool IiTweenProperty.movetopath{get;set;}
+		bool IiTweenProperty.orienttopath{get;set;}
+		Transform[] IiTweenProperty.path_Transform{get;set;}
+		Vector3[] IiTweenProperty.path_Vector3{get;set;}
+		float?  IiTweenProperty.pitch{get;set;}
+		Transform IiTweenProperty.position_Transform{get;set;}
+		Vector3? IiTweenProperty.position_Vector3{get;set;}
+		float?  IiTweenProperty.r{get;set;}
+		Transform IiTweenProperty.rotation_Transform{get;set;}
+		Vector3? IiTweenProperty.rotation_Vector3{get;set;}
+		Color? IiTweenProperty.to_Color{get;set;}
+		Rect? IiTweenProperty.to_Rect{get;set;}
+		Vector2? IiTweenProperty.to_Vector2{get;set;}
+		Vector3? IiTweenProperty.to_Vector3{get;set;}
+		float?  IiTweenProperty.to_float{get;set;}
+		float?  IiTweenProperty.volume{get;set;}
+
+		#endregion
+
+		/// <summary>
+		/// Returns the parameter table for a per-frame scale follow. The shared ToHastable spelling
+		/// is what the interface demands, so it must stay as written.
+		/// </summary>
+		public Hashtable ToHastable()
+		{
+			// The same GetProperties call as in every other settings class. The classes differ
+			// only in which members they expose, not in how the table is built.
+			return this.GetProperties();
+		}
+	}
+}
