@@ -108,6 +108,8 @@ namespace DradaLin.Common
                 dataSources.LstItemDatas = dataConfiguration.Lst_ItemDatas;
                 dataSources.towerData = dataConfiguration.towerData;
                 gameSaveLoadData.SaveData();
+                // The next start reads this save back instead of seeding a new game over it.
+                gameSystem.IsNewGame = false;
             }
 
             // Selected helpers are restored only after save data is loaded, because the refresh

@@ -1,0 +1,5 @@
+public enum EnemyAttackType
+{
+    NORMAL_ATTACK,
+    BULLET_ATTACK
+}

@@ -1,0 +1,4 @@
+public enum EnemyMoveType
+{
+    WALK_MODE
+}

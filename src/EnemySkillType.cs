@@ -1,0 +1,5 @@
+public enum EnemySkillType
+{
+    SKILL_ATTACK,
+    SKILL_HEEL
+}

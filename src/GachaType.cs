@@ -1,0 +1,5 @@
+public enum GachaType
+{
+    EVENT_GACHA,
+    TWITER_GACHA
+}

@@ -1,0 +1,8 @@
+public enum ItemSkillType
+{
+    NONE,
+    ITEM_HP,
+    ITEM_ATK,
+    ITEM_SPEED,
+    ITEMP_EARN_GOLD
+}

@@ -1,0 +1,5 @@
+public enum SUPPORTERATTACKTYPE
+{
+    NORMAL_ATTACK,
+    BULLET_ATTACK
+}

@@ -1,0 +1,5 @@
+public enum SupporterMoveType
+{
+    WALK_MODE,
+    FLY_MODE
+}

@@ -1,0 +1,5 @@
+public enum SupporterSkillType
+{
+    SKILL_ATTACK,
+    SKILL_HEEL
+}

@@ -1,0 +1,13 @@
+/// <summary>
+/// The value indexes GameResources.lst_weaponSprites.
+/// </summary>
+public enum SupporterWeaponType
+{
+    NONE,
+    AN_AX_WEAPON,
+    ARROW_WEAPON,
+    KNIFE_WEAPON,
+    MORAL_STICKS_WEAPON,
+    SPEAR_WEAPON,
+    STICK_WEAPON
+}
