@@ -13,6 +13,8 @@ namespace UnityEngine
     {
         public const float FrameStep = 1f / 60f;
         internal static readonly List<GameObject> Objects = new List<GameObject>();
+        /// <summary>Every live object, in the order made.</summary>
+        public static IReadOnlyList<GameObject> GameObjects => Objects;
         internal static readonly List<(Object obj, double at)> PendingDestroy = new List<(Object, double)>();
         internal static int Suspend;
         /// <summary>Called once a frame after the scripts' Update: the tweening plug-ins' own update.</summary>
