@@ -6,6 +6,7 @@ namespace UnityEngine.UI
     {
         public Color color = Color.white;
         public Material material;
+        public RectTransform rectTransform => transform as RectTransform;
     }
 
     public class Text : Graphic

@@ -52,6 +52,11 @@ namespace UnityEngine
         public static void DeleteAll() { Values.Clear(); Save(); }
     }
 
+    public static class WWW
+    {
+        public static string EscapeURL(string s) => System.Net.WebUtility.UrlEncode(s);
+    }
+
     public class TextAsset : Object
     {
         public string text { get; }

@@ -30,8 +30,8 @@ namespace DradaLin.ScreenSupporterSelect
         public void OnClick()
         {
             if (itemData.count <= 0) return;
-            // Blocking by itself does not stop a click; only the selected state does.
-            if (isBlocked == true && isSelected) return;
+            // A blocked or an already selected item can't be picked again.
+            if (isBlocked == true || isSelected) return;
             this.isSelected = true;
             windowItemSelected.AddItemData(itemData);
             _text_count.gameObject.SetActive(false);

@@ -15,12 +15,21 @@ namespace DradaLin.ScreenSupporterSelect
         public Vector3 position_show = new Vector3(-150f, 30, 0);
         public Vector3 position_hide = new Vector3(25, 30, 0);
 
+        /// <summary>
+        /// Slides the panel in; the slider button swaps for the one that slides it out.
+        /// </summary>
         public void Show()
         {
+            Move(position_show, 0.3f, LeanTweenType.easeOutBack, null);
+            buttonSlider.gameObject.SetActive(false);
+            buttonSlider_off.gameObject.SetActive(true);
         }
 
         public void Hide()
         {
+            Move(position_hide, 0.3f, LeanTweenType.easeOutBack, null);
+            buttonSlider.gameObject.SetActive(true);
+            buttonSlider_off.gameObject.SetActive(false);
         }
 
 

@@ -42,7 +42,7 @@ namespace DradaLin.ScreenSupporterSelect
             _power_unlock.gameObject.SetActive(false);
             windowGachaSupporterResultStar.gameObject.SetActive(false);
 
-            if (supporterData.type == SUPPORTERTYPE.NORMAR)
+            if (supporterData.type == SUPPORTERTYPE.NORMAL)
             {
                 _profile.transform.GetChild(0).gameObject.SetActive(false);
                 SetInfo(_supporterData);
@@ -68,7 +68,7 @@ namespace DradaLin.ScreenSupporterSelect
             else if (supporterData.type == SUPPORTERTYPE.SUPER_RARE) _effect = effectSupperRare;
             else if (supporterData.type == SUPPORTERTYPE.ULTRA_RARE) _effect = effectUltraRare;
 
-            if (supporterData.type != SUPPORTERTYPE.NORMAR)
+            if (supporterData.type != SUPPORTERTYPE.NORMAL)
             {
                 GameObject effectgo = Instantiate(_effect, _profile.transform.position, Quaternion.identity);
                 Vector3 position = _profile.transform.position;

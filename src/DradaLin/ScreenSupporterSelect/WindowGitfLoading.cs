@@ -39,6 +39,8 @@ namespace DradaLin.ScreenSupporterSelect
         /// </summary>
         private void OnEnable()
         {
+            // The ball was hidden when the last draw showed its gift.
+            _player_loading.gameObject.SetActive(true);
             _player_loading.rectTransform.anchoredPosition3D = pos_start;
             _player_loading.transform.localScale = scale_start;
 
