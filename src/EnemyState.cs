@@ -1,0 +1,9 @@
+public enum EnemyState
+{
+    WALK,
+    IDLE,
+    ATTACK,
+    DAMAGE,
+    DEATH,
+    HAPPY
+}
