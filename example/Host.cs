@@ -51,9 +51,11 @@ public static class Host
 
     static object Convert(string argument, Type type)
     {
-        if (typeof(Component).IsAssignableFrom(type))
-            return Active().First(g => g.name == argument).GetComponent(type);
-        if (type == typeof(GameObject)) return Active().First(g => g.name == argument);
+        if (typeof(Component).IsAssignableFrom(type) || type == typeof(GameObject))
+        {
+            GameObject go = Active().FirstOrDefault(g => g.name == argument) ?? throw new ArgumentException("no active object " + argument);
+            return type == typeof(GameObject) ? go : go.GetComponent(type);
+        }
         if (type.IsEnum) return Enum.Parse(type, argument);
         return System.Convert.ChangeType(argument, type, CultureInfo.InvariantCulture);
     }

@@ -61,7 +61,7 @@ public class VideoAdsController : MonoBehaviour
 
         // Cleared before StartTime so the onStartTime handler reads false and greys the button.
         gameSystem.videoAdsTimerSystem.isActived = false;
-        GameSystem.Instance.timerSystem.SaveTime();
+        gameSystem.videoAdsTimerSystem.SaveTime();
 
         gameSystem.videoAdsTimerSystem.StartTime();
     }

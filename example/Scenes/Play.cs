@@ -59,6 +59,10 @@ public static partial class Scenes
         gameOver.spawnController = controller;
         Label("GameOver", gameOver.transform, "ゲームオーバー");
         gameOver.gameObject.SetActive(false);
+        var movie = UI("MovieAd", canvas, typeof(movie_ad), typeof(AdfurikunMovieRewardUtility)).GetComponent<movie_ad>();
+        movie.rewardUtility = movie.GetComponent<AdfurikunMovieRewardUtility>();
+        movie.WindowGameOver_class = gameOver;
+        movie.Movie_ContinueButton = Label("Movie_ContinueButton", gameOver.transform, "動画を見てコンティニュー").gameObject;
 
         controller.enemySpawn = enemies;
         controller.enemySpawnPercentage = percentage;
