@@ -1,7 +1,5 @@
 using System;
 using System.Collections;
-using UnityEditor;
-using UnityEditor.AnimatedValues;
 using UnityEngine;
 using Object = UnityEngine.Object;
 

@@ -7,9 +7,9 @@ using System.Linq.Expressions;
 
 namespace iTManager
 {
-	public class iTweenProperty
+	public static class iTweenProperty
 	{
-		public static System.Collections.Hashtable GetProperties(IiTweenProperty pro)
+		public static System.Collections.Hashtable GetProperties(this IiTweenProperty pro)
 		{
 			Hashtable h = new Hashtable();
 

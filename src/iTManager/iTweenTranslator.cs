@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using iTweenBase;
+using static iTweenBase;
 
 
 namespace iTManager

@@ -56,6 +56,7 @@ namespace UnityEngine
     {
         public AudioClip clip;
         public float volume = 1f;
+        public float pitch = 1f;
         public bool loop;
         public bool isPlaying { get; private set; }
         public void Play() => isPlaying = true;
