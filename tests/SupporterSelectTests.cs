@@ -110,10 +110,12 @@ public class SupporterSelectTests : GameTest
     [Fact]
     public void TheCoinGachaPaysRunsTheMachineAndAddsTheDrawnSupporter()
     {
+        GameData.Instance.dataSources.Coin = 600;
+        GameData.Instance.gameSaveLoadData.SaveData();
         Host.Start("SupporterSelect");
         Host.Click("SupporterSelectManager", "Gecha");
         Host.Click("WindowGechaEvent", "Gecha");
-        Assert.Contains("\"Coin\":0", BinaryDataHelper.LoadFromBinaryToString(Path.Combine(dataPath, "gamedata")));
+        Assert.Contains("\"Coin\":300", BinaryDataHelper.LoadFromBinaryToString(Path.Combine(dataPath, "gamedata")));
         var loading = Find<WindowGitfLoading>();
         Assert.StartsWith("machine_", loading._gacha_machine.sprite.name);
         float ballStart = loading._player_loading.rectTransform.anchoredPosition3D.y;
@@ -137,6 +139,10 @@ public class SupporterSelectTests : GameTest
         Assert.True(GameSystem.Instance.IsGechaFirst);
         Assert.Contains(GameData.Instance.dataSources.LstSupporterDataSources, s => s.id == result.supporterData.id);
         Assert.Equal(GameData.Instance.dataSources.LstSupporterDataSources.Count, Find<SupporterListSelect>().lst_SupporterSelects.Count);
+        Host.Click("WindowGechaEvent", "Gecha");
+        Assert.True(loading._player_loading.gameObject.activeSelf, "the ball shows again on the next draw");
+        Engine.Run(8f);
+        Host.Click("WindowGechaSupporterResualt", "OK");
         Host.Click("WindowGechaEvent", "Gecha");
         Assert.Contains("Information: コインが足りません。", Host.Screen());
     }

@@ -5,7 +5,6 @@ namespace UnityEngine.UI
     public class Graphic : Behaviour
     {
         public Color color = Color.white;
-        public Material material;
         public RectTransform rectTransform => transform as RectTransform;
     }
 

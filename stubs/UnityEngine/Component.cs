@@ -32,13 +32,11 @@ namespace UnityEngine
             get => _enabled;
             set { if (_enabled != value) { _enabled = value; Engine.RefreshEnabled(this); } }
         }
-        public bool isActiveAndEnabled => _enabled && gameObject.activeInHierarchy;
     }
 
     public class YieldInstruction { }
     public class WaitForSeconds : YieldInstruction { internal float seconds; public WaitForSeconds(float seconds) { this.seconds = seconds; } }
     public class WaitForSecondsRealtime : YieldInstruction { internal float seconds; public WaitForSecondsRealtime(float seconds) { this.seconds = seconds; } }
-    public class WaitForEndOfFrame : YieldInstruction { }
 
     public sealed class Coroutine : YieldInstruction
     {
@@ -94,21 +92,7 @@ namespace UnityEngine
         }
 
         public void StopCoroutine(Coroutine c) { if (c != null) { c.done = true; _coroutines.Remove(c); } }
-        public void StopCoroutine(IEnumerator routine)
-        {
-            foreach (var c in _coroutines.Where(c => c.stack.Contains(routine)).ToList()) StopCoroutine(c);
-        }
         public void StopAllCoroutines() { foreach (var c in _coroutines.ToList()) StopCoroutine(c); }
-
-        public void Invoke(string methodName, float time) =>
-            StartCoroutine(InvokeLater(methodName, time));
-        IEnumerator InvokeLater(string methodName, float time)
-        {
-            yield return new WaitForSeconds(time);
-            Engine.Invoke(this, Engine.FindMethod(GetType(), methodName, 0), null);
-        }
-
-        public static void print(object message) => Debug.Log(message);
     }
 
     public enum Space { World, Self }
@@ -141,8 +125,6 @@ namespace UnityEngine
         }
         public Vector3 eulerAngles { get => rotation.eulerAngles; set => rotation = Quaternion.Euler(value); }
         public Vector3 localEulerAngles { get => localRotation.eulerAngles; set => localRotation = Quaternion.Euler(value); }
-        public Vector3 right => rotation * Vector3.right;
-        public Vector3 up => rotation * Vector3.up;
 
         public Vector3 TransformPoint(Vector3 p) => position + rotation * Vector3.Scale(lossyScale, p);
         public Vector3 InverseTransformPoint(Vector3 p)
@@ -167,7 +149,6 @@ namespace UnityEngine
             Engine.RefreshActive(gameObject);
         }
         public void SetAsLastSibling() { if (_parent != null) { _parent._children.Remove(this); _parent._children.Add(this); } }
-        public void SetAsFirstSibling() { if (_parent != null) { _parent._children.Remove(this); _parent._children.Insert(0, this); } }
         public Transform Find(string n) => _children.FirstOrDefault(c => c.name == n);
 
         public void Translate(Vector3 v, Space space = Space.Self) => position += space == Space.Self ? rotation * v : v;
@@ -178,11 +159,6 @@ namespace UnityEngine
             else rotation = Quaternion.Euler(euler) * rotation;
         }
         public void Rotate(float x, float y, float z) => Rotate(new Vector3(x, y, z));
-        public void LookAt(Vector3 target)
-        {
-            Vector3 d = target - position;
-            rotation = Quaternion.AngleAxis(Mathf.Atan2(d.y, d.x) * Mathf.Rad2Deg, Vector3.forward);
-        }
     }
 
     /// <summary>A UI transform: its anchored position is its local position.</summary>

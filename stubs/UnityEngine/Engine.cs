@@ -192,8 +192,6 @@ namespace UnityEngine
         public static float deltaTime => Engine.FrameStep * timeScale;
         public static float unscaledDeltaTime => Engine.FrameStep;
         public static float time => (float)timeD;
-        public static float unscaledTime => (float)unscaledTimeD;
-        public static float realtimeSinceStartup => (float)unscaledTimeD;
         internal static void Advance() { timeD += deltaTime; unscaledTimeD += unscaledDeltaTime; frameCount++; }
         internal static void Reset() { timeD = unscaledTimeD = 0; timeScale = 1f; frameCount = 0; }
     }

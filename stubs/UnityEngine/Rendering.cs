@@ -6,7 +6,6 @@ namespace UnityEngine
 {
     public class Renderer : Behaviour
     {
-        public Material material;
         public int sortingOrder;
     }
 
@@ -14,7 +13,6 @@ namespace UnityEngine
     {
         public Sprite sprite;
         public Color color = Color.white;
-        public bool flipX;
     }
 
     public class Material : Object
