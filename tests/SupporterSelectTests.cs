@@ -76,7 +76,9 @@ public class SupporterSelectTests : GameTest
     [Fact]
     public void PlayAndBackStepThroughThePanels()
     {
-        Host.Start("SupporterSelect");
+        Host.Start("LevelSelect");
+        Host.Click("LevelButton(Clone)", "SelectLevel");
+        Host.LoadScene("SupporterSelect");
         var manager = Find<SupporterSelectManager>();
         Host.Click("SupporterSelectManager", "LoadPlay");
         Assert.True(manager.window_information.gameObject.activeSelf);
