@@ -9,7 +9,6 @@ using Xunit;
 
 public class BattleTests : GameTest
 {
-    static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
     static SpawnController Controller => Find<SpawnController>();
     static List<EnemyBase> Enemies => Controller.enemySpawn.lst_Enemys;
 

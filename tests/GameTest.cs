@@ -17,6 +17,9 @@ public abstract class GameTest : IDisposable
         Engine.Reset();
     }
 
+    /// <summary>The active object's component of this type.</summary>
+    protected static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
+
     public void Dispose()
     {
         Engine.Reset();

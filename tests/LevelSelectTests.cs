@@ -18,7 +18,7 @@ public class LevelSelectTests : GameTest
     public void PagesShowRecordedStarsThenTheCurrentLevelThenLocks()
     {
         StartWithClearedLevels(4);
-        var screen = Object.FindObjectOfType<WindowScreenLevel>();
+        var screen = Find<WindowScreenLevel>();
         Assert.Equal(new[] { 18, 2 }, screen.lst_windowspawn_itemLevel.Select(p => p.transform.childCount));
         Assert.Equal(Enumerable.Range(1, 20), screen.lst_button_levels.Select(b => int.Parse(b.text_level.text)));
 

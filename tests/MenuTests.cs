@@ -9,8 +9,6 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-    static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
-
     static string Output(Action action)
     {
         var output = new StringWriter();

@@ -17,7 +17,6 @@ public class SupporterSelectTests : GameTest
         GameData.Instance.gameSaveLoadData.SaveData();
     }
 
-    static T Find<T>() where T : Component => Host.Active().Select(g => g.GetComponent<T>()).First(c => c != null);
     static int[] Selection() => GameSystem.Instance.lst_supporterdatas_selected.Select(e => e.id).ToArray();
 
     [Fact]

@@ -8,7 +8,7 @@ using Xunit;
 
 public class UpgradeTests : GameTest
 {
-    static WindowUpdateSupporterInfo Confirm => Object.FindObjectOfType<WindowUpdateSupporterController>().transform.parent.GetComponentInChildren<WindowUpdateSupporterInfo>(true);
+    static WindowUpdateSupporterInfo Confirm => Find<WindowUpdateSupporterController>().transform.parent.GetComponentInChildren<WindowUpdateSupporterInfo>(true);
 
     static void StartWithGems(int gems)
     {
@@ -22,7 +22,7 @@ public class UpgradeTests : GameTest
     {
         Host.Start("UpdateSupporter");
         Host.Click("WindowUpdateSupporterController", "ShowWindowUpdateTowerSupporter");
-        var controller = Object.FindObjectOfType<WindowUpdateSupporterController>();
+        var controller = Find<WindowUpdateSupporterController>();
         Assert.Equal((false, true, false), (controller.property.windowUpdateSupporter.gameObject.activeSelf,
             controller.property.windowUpdateTowerSupporter.gameObject.activeSelf, controller.property.windowBuyItemBoost.gameObject.activeSelf));
         Image tab = GameObject.Find("TabTower").GetComponent<Image>(), other = GameObject.Find("TabSupporter").GetComponent<Image>();
@@ -44,7 +44,7 @@ public class UpgradeTests : GameTest
         Assert.Equal("1135", Confirm.property.text_gem_update_count.text);
         Host.Click("WindowUpdateSupporterInfo", "UpdateSupporter");
 
-        var row = Object.FindObjectOfType<ItemSupporterUpdate>();
+        var row = Find<ItemSupporterUpdate>();
         Assert.False(Confirm.gameObject.activeSelf);
         Assert.Equal(("Lv 8", "194", true), (row.property.level_text.text, row.property.hp_text.text, row.property.buttonUpdate.interactable));
         Assert.Equal("3865", GameObject.Find("Gem").GetComponent<Text>().text);
@@ -70,7 +70,7 @@ public class UpgradeTests : GameTest
         Assert.Equal(("100", "200"), (Confirm.property.current_hp_text.text, Confirm.property.next_hp_text.text));
         Host.Click("WindowUpdateSupporterInfo", "UpdateSupporter");
 
-        var rows = Object.FindObjectOfType<WindowUpdateTowerSupporter>().GetComponentsInChildren<TowerItem>();
+        var rows = Find<WindowUpdateTowerSupporter>().GetComponentsInChildren<TowerItem>();
         Assert.Equal(("Lv 2", "200"), (rows[0].property.level_text.text, rows[0].property.hp_text.text));
         Assert.Equal(("75", "6.25/秒 "), (rows[1].property.max_text.text, rows[1].property.speed_text.text));
         Engine.Reset();
