@@ -20,6 +20,17 @@ public abstract class GameTest : IDisposable
     /// <summary>The active object's component of this type.</summary>
     protected static T Find<T>() where T : UnityEngine.Object => UnityEngine.Object.FindObjectOfType<T>();
 
+    /// <summary>What the action prints.</summary>
+    protected static string Output(Action action)
+    {
+        var output = new StringWriter();
+        TextWriter console = Console.Out;
+        Console.SetOut(output);
+        try { action(); }
+        finally { Console.SetOut(console); }
+        return output.ToString();
+    }
+
     public void Dispose()
     {
         Engine.Reset();

@@ -9,16 +9,6 @@ using Xunit;
 
 public class MenuTests : GameTest
 {
-    static string Output(Action action)
-    {
-        var output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try { action(); }
-        finally { Console.SetOut(console); }
-        return output.ToString();
-    }
-
     [Fact]
     public void TheRewardedVideoPaysGemsAndWaitsAnHourOnItsOwnTimer()
     {

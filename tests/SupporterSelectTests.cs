@@ -171,32 +171,24 @@ public class SupporterSelectTests : GameTest
     [Fact]
     public void TheTwitterGachaRunsOnceADay()
     {
-        var output = new StringWriter();
-        TextWriter console = Console.Out;
-        Console.SetOut(output);
-        try
-        {
-            Host.Start("SupporterSelect");
-            Image button = GameObject.Find("ButtonTwitterGacha").GetComponent<Image>();
-            Assert.Equal(Color.white, button.color);
-            Host.Click("SupporterSelectManager", "TwiterGacha");
-            Assert.Equal("TWITTER GACHA", GameObject.Find("Title").GetComponent<Text>().text);
-            Host.Click("WindowGechaEvent", "Gecha");
-            Assert.Contains("OpenURL: http://twitter.com/intent/tweet?text=", output.ToString());
-            Assert.Equal((false, Color.gray), (GameSystem.Instance.timerSystem.isActived, button.color));
-            Engine.Run(8f);
-            Assert.NotNull(Find<WindowGechaSupporterResualt>());
+        Host.Start("SupporterSelect");
+        Image button = GameObject.Find("ButtonTwitterGacha").GetComponent<Image>();
+        Assert.Equal(Color.white, button.color);
+        Host.Click("SupporterSelectManager", "TwiterGacha");
+        Assert.Equal("TWITTER GACHA", GameObject.Find("Title").GetComponent<Text>().text);
+        Assert.Contains("OpenURL: http://twitter.com/intent/tweet?text=", Output(() => Host.Click("WindowGechaEvent", "Gecha")));
+        Assert.Equal((false, Color.gray), (GameSystem.Instance.timerSystem.isActived, button.color));
+        Engine.Run(8f);
+        Assert.NotNull(Find<WindowGechaSupporterResualt>());
 
-            Host.Click("WindowGechaEvent", "Gecha");
-            Assert.Contains("Information: Twitterガチャは24時間に1回だけ引けます。", Host.Screen());
-            PlayerPrefs.SetString("time-saver", DateTime.Now.AddHours(-23).Ticks.ToString());
-            Engine.Step();
-            Assert.Equal(Color.gray, button.color);
-            PlayerPrefs.SetString("time-saver", DateTime.Now.AddHours(-25).Ticks.ToString());
-            Engine.Step();
-            Assert.Equal((true, Color.white), (GameSystem.Instance.timerSystem.isActived, button.color));
-        }
-        finally { Console.SetOut(console); }
+        Host.Click("WindowGechaEvent", "Gecha");
+        Assert.Contains("Information: Twitterガチャは24時間に1回だけ引けます。", Host.Screen());
+        PlayerPrefs.SetString("time-saver", DateTime.Now.AddHours(-23).Ticks.ToString());
+        Engine.Step();
+        Assert.Equal(Color.gray, button.color);
+        PlayerPrefs.SetString("time-saver", DateTime.Now.AddHours(-25).Ticks.ToString());
+        Engine.Step();
+        Assert.Equal((true, Color.white), (GameSystem.Instance.timerSystem.isActived, button.color));
     }
 
     [Fact]
