@@ -132,7 +132,6 @@ public class BattleTests : GameTest
     {
         GameData.Instance.AddItemCount(ItemSkillType.ITEMP_EARN_GOLD, 1);
         Host.Start("LevelSelect");
-        Host.Click("LevelButton(Clone)", "SelectLevel");
         GameSystem.Instance.itemSkillController.ApplyItemSkill(ItemSkillType.ITEMP_EARN_GOLD);
         GameSystem.Instance.levelStarProperty.IsUseItemSkill = true;
         Host.LoadScene("Play");

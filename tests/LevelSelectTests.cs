@@ -49,7 +49,7 @@ public class LevelSelectTests : GameTest
         StartWithClearedLevels(4);
         Host.Click("LevelButton(Clone)#7", "SelectLevel");
         Assert.Equal("LevelSelect", SceneManager.GetActiveScene().name);
-        Assert.Equal(0, GameSystem.Instance.current_level.level);
+        Assert.Same(GameData.Instance.levels[0], GameSystem.Instance.current_level);
 
         Host.Click("LevelButton(Clone)#5", "SelectLevel");
         Assert.Equal("UpdateSupporter", SceneManager.GetActiveScene().name);

@@ -22,6 +22,7 @@ namespace DradaLin.Common
             TextAsset textAsset = Resources.Load<TextAsset>("Data/configuration");
             JsonConvert.PopulateObject(textAsset.text, this);
             _gameData.levels = levels;
+            _gameData.gameSystem.current_level = levels[0];
         }
 
         public SupporterData GetSupporterDataByID(int id)
