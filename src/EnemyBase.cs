@@ -235,7 +235,7 @@ public class EnemyBase : MonoBehaviour
 
                 }
             }
-            else if (_playerTarget.transform.parent.tag == "SupporterSpawn")
+            else if (_playerTarget.transform.parent.tag == "SupporterSpawn" || _playerTarget.transform.parent.tag == "Player")
             {
                 // check target wher is position in enemy
                 if (_playerTarget.transform.position.x < transform.position.x)

@@ -91,10 +91,10 @@ public  class Probability {
     private List<Vector3> FindPosition(Vector2 center,float r,float x)
     {
         // An x farther than r from center.x makes the square root NaN. The pair is mirrored about
-        // y = 0, not about center.y.
-        float y = Mathf.Sqrt(r * r - (x - center.x)*(x - center.x)) + center.y;
+        // center.y.
+        float y = Mathf.Sqrt(r * r - (x - center.x)*(x - center.x));
         y = Mathf.Abs(y);
-        return new List<Vector3>() { new Vector3(x, y), new Vector3(x, -y) };
+        return new List<Vector3>() { new Vector3(x, center.y + y), new Vector3(x, center.y - y) };
     }
 
 

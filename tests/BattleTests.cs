@@ -86,8 +86,11 @@ public class BattleTests : GameTest
         Assert.Equal(-4f, hero.transform.position.x, 1);
         Assert.Equal(PlayerState.IDLE, hero.playerState);
 
-        Assert.True(RunUntil(() => Enemies.Count == 1 && Enemies[0].enemyData.hp < Enemies[0].max_hp, 30));
-        Assert.InRange(Enemies[0].transform.position.x, -4f, -1.9f);
+        Assert.True(RunUntil(() => Enemies.Count == 1 && hero.hp < 100, 30), "the enemy hits the hero in its reach");
+        Assert.Equal(-1f, Enemies[0].transform.position.x, 1);
+        Host.Key(KeyCode.RightArrow, 1.5f);
+        Host.Click("HeroController", "StopMove");
+        Assert.True(RunUntil(() => Enemies[0].enemyData.hp < Enemies[0].max_hp, 10));
     }
 
     [Fact]

@@ -98,7 +98,7 @@ public class MenuTests : GameTest
         }
 
         var bullet = Find<TestBullet>();
-        Assert.Equal(315f, bullet.transform.eulerAngles.z, 1);
+        Assert.Equal(45f, bullet.transform.eulerAngles.z, 1);
     }
 
     [Fact]
