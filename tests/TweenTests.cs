@@ -17,7 +17,7 @@ public class TweenTests : GameTest
     [Fact]
     public void OptionsBecomeTheTableWithoutUnsetDefaultOrHiddenMembers()
     {
-        var moveTo = new MoveTo { position_Vector3 = new Vector3(1, 2, 3), time = 2f, easetype = iTweenBase.EaseType.none, islocal = false };
+        var moveTo = new MoveTo { position_Vector3 = new Vector3(1, 2, 3), time = 2f, easetype = iTween.EaseType.none, islocal = false };
         ((IiTweenProperty)moveTo).amount_Vector3 = Vector3.one;
         Hashtable table = moveTo.ToHastable();
         Assert.Equal(new Vector3(1, 2, 3), table["position"]);
@@ -25,8 +25,8 @@ public class TweenTests : GameTest
         Assert.Equal(true, table["movetopath"] is bool);
         Assert.False(table.ContainsKey("amount") || table.ContainsKey("easetype") || table.ContainsKey("islocal") || table.ContainsKey("delay"));
 
-        Hashtable colors = new ColorTo { a = 0.5f, looptype = iTweenBase.LoopType.pingPong }.ToHastable();
-        Assert.Equal((0.5f, iTweenBase.LoopType.pingPong, false), (colors["a"], colors["looptype"], colors["includechildren"]));
+        Hashtable colors = new ColorTo { a = 0.5f, looptype = iTween.LoopType.pingPong }.ToHastable();
+        Assert.Equal((0.5f, iTween.LoopType.pingPong, false), (colors["a"], colors["looptype"], colors["includechildren"]));
         Assert.False(colors.ContainsKey("r") || colors.ContainsKey("NamedColorValue"));
         Assert.Throws<ArgumentException>(() => new ValueTo { from_float = 0, from_Color = Color.white }.ToHastable());
     }
@@ -60,7 +60,7 @@ public class TweenTests : GameTest
         go.RotateTo(new Vector3(0, 0, 90), 1f);
         go.ColorTo(new Color(1, 0, 0), 1f);
         go.AudioTo(0.2f, 2f, 1f);
-        go.MoveAdd(new MoveAdd { amount_Vector3 = new Vector3(0, 2, 0), time = 1f, easetype = iTweenBase.EaseType.easeInQuad }).Start();
+        go.MoveAdd(new MoveAdd { amount_Vector3 = new Vector3(0, 2, 0), time = 1f, easetype = iTween.EaseType.easeInQuad }).Start();
         Engine.Run(0.5f);
         Assert.Equal(0.5f, go.transform.position.y, 1);
         Assert.Equal(45f, go.transform.eulerAngles.z, 0);

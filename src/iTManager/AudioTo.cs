@@ -7,7 +7,7 @@ namespace iTManager {
 	/// IiTweenProperty reference.
 	/// </summary>
 	public class AudioTo : IiTweenProperty {
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		float? IiTweenProperty.amount_float { get; set; }
@@ -22,7 +22,7 @@ namespace iTManager {
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -36,7 +36,7 @@ namespace iTManager {
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }

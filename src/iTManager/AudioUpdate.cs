@@ -6,7 +6,7 @@ namespace iTManager {
 	/// explicit here. Only audiosource, pitch, time and volume are public.
 	/// </summary>
 	public class AudioUpdate : IiTweenProperty {
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		float? IiTweenProperty.amount_float { get; set; }
@@ -21,7 +21,7 @@ namespace iTManager {
 		/// AudioUpdate cannot set a delay.
 		/// </summary>
 		float? IiTweenProperty.delay { get; set; }
-		iTweenBase.EaseType IiTweenProperty.easetype { get; set; }
+		iTween.EaseType IiTweenProperty.easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -39,7 +39,7 @@ namespace iTManager {
 		/// Explicit as well. Its value is whatever the enum defaults to unless it is set through
 		/// the interface.
 		/// </summary>
-		iTweenBase.LoopType IiTweenProperty.looptype { get; set; }
+		iTween.LoopType IiTweenProperty.looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		string IiTweenProperty.name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }

@@ -6,7 +6,7 @@ namespace iTManager {
 	/// The audio, colour and path members are explicit, so callers of this type cannot see them.
 	/// </summary>
 	public class CameraFadeFrom : IiTweenProperty {
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		/// <summary>
@@ -23,7 +23,7 @@ namespace iTManager {
 		/// Null means "not set", which is different from a delay of 0.
 		/// </summary>
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -37,7 +37,7 @@ namespace iTManager {
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }

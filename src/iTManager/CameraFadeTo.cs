@@ -8,7 +8,7 @@ namespace iTManager {
 	/// type's own surface.
 	/// </summary>
 	public class CameraFadeTo : IiTweenProperty {
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		/// <summary>
@@ -22,7 +22,7 @@ namespace iTManager {
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -43,7 +43,7 @@ namespace iTManager {
 		/// <summary>
 		/// An enum with no "unset" state. It holds the enum's default unless assigned.
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }

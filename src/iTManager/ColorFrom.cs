@@ -12,7 +12,7 @@ namespace iTManager {
 		/// Not nullable, so it always holds an enum value even when the caller sets only color or
 		/// r, g, b, a.
 		/// </summary>
-		public iTweenBase.NamedValueColor NamedColorValue {
+		public iTween.NamedValueColor NamedColorValue {
 			get;
 			set;
 		}
@@ -74,7 +74,7 @@ namespace iTManager {
 			set;
 		}
 
-		public iTweenBase.EaseType easetype {
+		public iTween.EaseType easetype {
 			get;
 			set;
 		}
@@ -147,7 +147,7 @@ namespace iTManager {
 			set;
 		}
 
-		public iTweenBase.LoopType looptype {
+		public iTween.LoopType looptype {
 			get;
 			set;
 		}

@@ -19,7 +19,7 @@ namespace iTManager
         Hashtable ToHastable();
 
         // Gets / Sets
-        iTweenBase.NamedValueColor NamedColorValue { get; set; }
+        iTween.NamedValueColor NamedColorValue { get; set; }
         /// <summary>
         /// Nullable members can be left unset with null. The plain bool, enum and reference members
         /// always hold a value, such as false, the enum default or null.
@@ -34,7 +34,7 @@ namespace iTManager
         float? b { get; set; }
         Color? color { get; set; }
         float? delay { get; set; }
-        iTweenBase.EaseType easetype { get; set; }
+        iTween.EaseType easetype { get; set; }
         Color? from_Color { get; set; }
         Rect? from_Rect { get; set; }
         Vector2? from_Vector2 { get; set; }
@@ -48,7 +48,7 @@ namespace iTManager
         Transform looktarget_Transform { get; set; }
         Vector3? looktarget_Vector3 { get; set; }
         float? looktime { get; set; }
-        iTweenBase.LoopType looptype { get; set; }
+        iTween.LoopType looptype { get; set; }
         bool movetopath { get; set; }
         string name { get; set; }
         bool orienttopath { get; set; }

@@ -14,7 +14,7 @@ namespace iTManager
 		/// hidden from callers of LookTo and only reachable through the interface. The public
 		/// members are the options a look-to tween accepts.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -76,7 +76,7 @@ namespace iTManager
 		///			 easeInElastic
 		///			 easeOutElastic
 		///			 easeInOutElastic </summary>
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -125,7 +125,7 @@ namespace iTManager
 		/// none - Do not loop iTween.  One shot only.
 		/// loop - Do loop iTween.  Start back at the beginning once finished.
 		/// pingPong - Do loop iTween. Go back and forth between the start and end.</remarks>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		bool IiTweenProperty.movetopath { get; set; }
 

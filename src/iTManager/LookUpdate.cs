@@ -14,7 +14,7 @@ namespace iTManager
 		/// member, including easetype and looptype, is explicit and cannot be set from outside. A
 		/// per-frame look update therefore takes no easing, looping, delay or name.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -39,7 +39,7 @@ namespace iTManager
 
 		Nullable<float> IiTweenProperty.delay { get; set; }
 
-		iTweenBase.EaseType IiTweenProperty.easetype { get; set; }
+		iTween.EaseType IiTweenProperty.easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -77,7 +77,7 @@ namespace iTManager
 		/// </summary>
 		Nullable<float> IiTweenProperty.looktime { get; set; }
 
-		iTweenBase.LoopType IiTweenProperty.looptype { get; set; }
+		iTween.LoopType IiTweenProperty.looptype { get; set; }
 
 		bool IiTweenProperty.movetopath { get; set; }
 

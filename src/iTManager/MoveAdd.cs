@@ -13,7 +13,7 @@ namespace iTManager
 		/// MoveAdd exposes the amount, the per-axis x, y and z offsets, timing, easing, looping,
 		/// space and look options. Path, position and colour members are explicit and hidden.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -74,7 +74,7 @@ namespace iTManager
 		///			 easeInElastic
 		///			 easeOutElastic
 		///			 easeInOutElastic </summary>
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -128,7 +128,7 @@ namespace iTManager
 		/// loop - Do loop iTween.  Start back at the beginning once finished.
 		/// pingPong - Do loop iTween. Go back and forth between the start and end.
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		bool IiTweenProperty.movetopath { get; set; }
 

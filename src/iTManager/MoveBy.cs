@@ -10,7 +10,7 @@ namespace iTManager
 	/// </summary>
 	public class MoveBy : IiTweenProperty
 	{
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -35,7 +35,7 @@ namespace iTManager
 
 		public Nullable<float> delay { get; set; }
 
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -69,7 +69,7 @@ namespace iTManager
 		/// </summary>
 		public Nullable<float> looktime { get; set; }
 
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		bool IiTweenProperty.movetopath { get; set; }
 

@@ -13,7 +13,7 @@ namespace iTManager
 		/// MoveFrom exposes path, position, per-axis, islocal, movetopath and look options. The
 		/// amount, rotation, scale and colour members are explicit and hidden.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -72,7 +72,7 @@ namespace iTManager
 		///			 easeOutElastic
 		///			 easeInOutElastic
 		/// </summary>
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -126,7 +126,7 @@ namespace iTManager
 		/// loop - Do loop iTween.  Start back at the beginning once finished.
 		/// pingPong - Do loop iTween. Go back and forth between the start and end.
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		/// <summary>
 		/// Controls whether the object is first placed at the start of the path. orienttopath

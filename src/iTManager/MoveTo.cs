@@ -14,7 +14,7 @@ namespace iTManager
 		/// islocal, movetopath and the look options. Amount, rotation, scale, space and colour
 		/// members are explicit and hidden.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
 		Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -73,7 +73,7 @@ namespace iTManager
 		///			 easeOutElastic
 		///			 easeInOutElastic
 		/// </summary>
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -125,7 +125,7 @@ namespace iTManager
 		/// loop - Do loop iTween.  Start back at the beginning once finished.
 		/// pingPong - Do loop iTween. Go back and forth between the start and end.
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		/// <summary>
 		/// orienttopath has no effect unless this is true.

@@ -16,13 +16,13 @@ namespace iTManager
         /// </summary>
         public Nullable<float> delay { get; set; }
 
-        public iTweenBase.EaseType easetype { get; set; }
+        public iTween.EaseType easetype { get; set; }
 
         public bool ignoretimescale { get; set; }
 
         public bool islocal { get; set; }
 
-        public iTweenBase.LoopType looptype { get; set; }
+        public iTween.LoopType looptype { get; set; }
 
         public string name { get; set; }
 
@@ -63,7 +63,7 @@ namespace iTManager
         /// Explicit members below are not used by this kind of tween but must exist to satisfy the
         /// interface. They can still be reached through an IiTweenProperty reference.
         /// </summary>
-        iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+        iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
         Nullable<float> IiTweenProperty.a { get; set; }
 

@@ -12,13 +12,13 @@ namespace iTManager
     {
         public Nullable<float> delay { get; set; }
 
-        public iTweenBase.EaseType easetype { get; set; }
+        public iTween.EaseType easetype { get; set; }
 
         public bool ignoretimescale { get; set; }
 
         public bool islocal { get; set; }
 
-        public iTweenBase.LoopType looptype { get; set; }
+        public iTween.LoopType looptype { get; set; }
 
         public string name { get; set; }
 
@@ -58,7 +58,7 @@ namespace iTManager
         /// Members the rotate tween does not take are implemented explicitly so they stay off the
         /// public surface of this class.
         /// </summary>
-        iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+        iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
         Nullable<float> IiTweenProperty.a { get; set; }
 

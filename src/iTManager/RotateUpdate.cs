@@ -48,7 +48,7 @@ namespace iTManager
         /// <summary>
         /// Members this update does not accept, kept hidden behind the interface.
         /// </summary>
-        iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+        iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
         Nullable<float> IiTweenProperty.a { get; set; }
 
@@ -74,7 +74,7 @@ namespace iTManager
         /// </summary>
         Nullable<float> IiTweenProperty.delay { get; set; }
 
-        iTweenBase.EaseType IiTweenProperty.easetype { get; set; }
+        iTween.EaseType IiTweenProperty.easetype { get; set; }
 
         Nullable<Color> IiTweenProperty.from_Color { get; set; }
 
@@ -100,7 +100,7 @@ namespace iTManager
 
         Nullable<float> IiTweenProperty.looktime { get; set; }
 
-        iTweenBase.LoopType IiTweenProperty.looptype { get; set; }
+        iTween.LoopType IiTweenProperty.looptype { get; set; }
 
         bool IiTweenProperty.movetopath { get; set; }
 

@@ -17,11 +17,11 @@ namespace iTManager
 
         public Nullable<float> delay { get; set; }
 
-        public iTweenBase.EaseType easetype { get; set; }
+        public iTween.EaseType easetype { get; set; }
 
         public bool ignoretimescale { get; set; }
 
-        public iTweenBase.LoopType looptype { get; set; }
+        public iTween.LoopType looptype { get; set; }
 
         public string name { get; set; }
 
@@ -53,7 +53,7 @@ namespace iTManager
         /// <summary>
         /// Members this tween does not use, implemented explicitly for the interface.
         /// </summary>
-        iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+        iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 
         Nullable<float> IiTweenProperty.a { get; set; }
 

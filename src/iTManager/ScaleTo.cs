@@ -68,12 +68,12 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		public iTweenBase.LoopType  looptype{get;set;}
+		public iTween.LoopType  looptype{get;set;}
 
 		/// <summary>
 		/// 差值曲线类型
 		/// </summary>
-		public iTweenBase.EaseType easetype{get;set;}
+		public iTween.EaseType easetype{get;set;}
 
 		/// <summary>
 		/// 移动速率
@@ -90,7 +90,7 @@ namespace iTManager
 		/// callers building a scale tween see just the members above. Making one public puts it on
 		/// the class surface and lets callers set a value this motion was not meant to take.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}

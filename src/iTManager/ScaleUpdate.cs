@@ -68,12 +68,12 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		iTweenBase.LoopType  IiTweenProperty.looptype{get;set;}
+		iTween.LoopType  IiTweenProperty.looptype{get;set;}
 
 		/// <summary>
 		/// 差值曲线类型
 		/// </summary>
-		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+		iTween.EaseType IiTweenProperty.easetype{get;set;}
 
 		/// <summary>
 		/// 移动速率
@@ -90,7 +90,7 @@ namespace iTManager
 		/// an IiTweenProperty reference. Move a member to public only if the per-frame scale should
 		/// really accept it.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}

@@ -73,7 +73,7 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		public iTweenBase.LoopType  looptype{get;set;}
+		public iTween.LoopType  looptype{get;set;}
 
 		/// <summary>
 		/// 指定的震动轴向
@@ -95,7 +95,7 @@ namespace iTManager
 		/// built through this class cannot be given an ease curve. Space is hidden here as well,
 		/// while ShakeRotation makes it public.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}
@@ -103,7 +103,7 @@ namespace iTManager
 		AudioSource IiTweenProperty.audiosource{get;set;}
 		float?  IiTweenProperty.b{get;set;}
 		Color? IiTweenProperty.color{get;set;}
-		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+		iTween.EaseType IiTweenProperty.easetype{get;set;}
 		Color? IiTweenProperty.from_Color{get;set;}
 		Rect? IiTweenProperty.from_Rect{get;set;}
 		Vector2? IiTweenProperty.from_Vector2{get;set;}

@@ -73,7 +73,7 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		public iTweenBase.LoopType  looptype{get;set;}
+		public iTween.LoopType  looptype{get;set;}
 		#endregion
 
 		#region unused attributes
@@ -84,7 +84,7 @@ namespace iTManager
 		/// reference only timing, amounts, name, space, ignoretimescale and looptype can be set. A
 		/// member turned public must still be kept in the interface, or the class stops compiling.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}
@@ -93,7 +93,7 @@ namespace iTManager
 		string IiTweenProperty.axis{get;set;}
 		float?  IiTweenProperty.b{get;set;}
 		Color? IiTweenProperty.color{get;set;}
-		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+		iTween.EaseType IiTweenProperty.easetype{get;set;}
 		Color? IiTweenProperty.from_Color{get;set;}
 		Rect? IiTweenProperty.from_Rect{get;set;}
 		Vector2? IiTweenProperty.from_Vector2{get;set;}

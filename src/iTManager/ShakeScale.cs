@@ -68,7 +68,7 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		public iTweenBase.LoopType  looptype{get;set;}
+		public iTween.LoopType  looptype{get;set;}
 		#endregion
 
 		#region unused attributes
@@ -79,7 +79,7 @@ namespace iTManager
 		/// ignoretimescale and looptype are public. A value placed on a hidden member by way of an
 		/// IiTweenProperty reference still lives on the object.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}
@@ -88,7 +88,7 @@ namespace iTManager
 		string IiTweenProperty.axis{get;set;}
 		float?  IiTweenProperty.b{get;set;}
 		Color? IiTweenProperty.color{get;set;}
-		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+		iTween.EaseType IiTweenProperty.easetype{get;set;}
 		Color? IiTweenProperty.from_Color{get;set;}
 		Rect? IiTweenProperty.from_Rect{get;set;}
 		Vector2? IiTweenProperty.from_Vector2{get;set;}

@@ -73,7 +73,7 @@ namespace iTManager
 		/// <summary>
 		/// 动画类型
 		/// </summary>
-		iTweenBase.LoopType  IiTweenProperty.looptype{get;set;}
+		iTween.LoopType  IiTweenProperty.looptype{get;set;}
 
 		/// <summary>
 		/// 播放时的音频剪辑
@@ -104,14 +104,14 @@ namespace iTManager
 		/// above, even though their comments describe shaking. A Stab reference offers no timing
 		/// beyond delay. Volume and pitch are nullable, so they can be left unset.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue{get;set;}
 		float?  IiTweenProperty.a{get;set;}
 		float?  IiTweenProperty.alpha{get;set;}
 		float?  IiTweenProperty.amount_float{get;set;}
 		string IiTweenProperty.axis{get;set;}
 		float?  IiTweenProperty.b{get;set;}
 		Color? IiTweenProperty.color{get;set;}
-		iTweenBase.EaseType IiTweenProperty.easetype{get;set;}
+		iTween.EaseType IiTweenProperty.easetype{get;set;}
 		Color? IiTweenProperty.from_Color{get;set;}
 		Rect? IiTweenProperty.from_Rect{get;set;}
 		Vector2? IiTweenProperty.from_Vector2{get;set;}

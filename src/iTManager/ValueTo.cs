@@ -36,7 +36,7 @@ namespace iTManager
 		System.Nullable<float> IiTweenProperty.z { get; set; }
 		System.Nullable<float> IiTweenProperty.alpha { get; set; }
 		System.Nullable<UnityEngine.Color> IiTweenProperty.color { get; set; }
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		System.Nullable<float> IiTweenProperty.r { get; set; }
 		System.Nullable<float> IiTweenProperty.g { get; set; }
 		System.Nullable<float> IiTweenProperty.b { get; set; }
@@ -105,12 +105,12 @@ namespace iTManager
 		/// <summary>
 		///easeの種類
 		/// </summary>
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 
 		/// <summary>
 		///Loopタイプ
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 
 		/// <summary>
 		/// ignoretimescale

@@ -14,7 +14,7 @@ namespace iTManager
 		/// Kept alongside color and the r, g, b, a channels, so a colour can be given in more than
 		/// one form on the same object.
 		/// </summary>
-		public iTweenBase.NamedValueColor NamedColorValue { get; set; }
+		public iTween.NamedValueColor NamedColorValue { get; set; }
 		/// <summary>
 		/// The nullable channels let an unset value stay null, distinct from 0. For example,
 		/// setting only a = 0.5 leaves r, g and b null rather than 0.
@@ -32,7 +32,7 @@ namespace iTManager
 		/// Null means no delay was set, which is distinct from an explicit 0.
 		/// </summary>
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -54,7 +54,7 @@ namespace iTManager
 		/// A non-nullable enum always holds a value, so a fresh object carries the enum's default
 		/// loop type.
 		/// </summary>
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }
@@ -98,7 +98,7 @@ namespace iTManager
 	/// </summary>
 	public class ColorUpdate : IiTweenProperty
 	{
-		public iTweenBase.NamedValueColor NamedColorValue { get; set; }
+		public iTween.NamedValueColor NamedColorValue { get; set; }
 		public float? a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		float? IiTweenProperty.amount_float { get; set; }
@@ -112,7 +112,7 @@ namespace iTManager
 		/// Hidden for the update variant, but still present because the interface requires it.
 		/// </summary>
 		float? IiTweenProperty.delay { get; set; }
-		iTweenBase.EaseType IiTweenProperty.easetype { get; set; }
+		iTween.EaseType IiTweenProperty.easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -126,7 +126,7 @@ namespace iTManager
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		iTweenBase.LoopType IiTweenProperty.looptype { get; set; }
+		iTween.LoopType IiTweenProperty.looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		string IiTweenProperty.name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }
@@ -167,7 +167,7 @@ namespace iTManager
 	/// </summary>
 	public class FadeFrom : IiTweenProperty
 	{
-		public iTweenBase.NamedValueColor NamedColorValue { get; set; }
+		public iTween.NamedValueColor NamedColorValue { get; set; }
 		/// <summary>
 		/// The per-channel a is hidden. The fade level is given through alpha or amount_float
 		/// instead.
@@ -189,7 +189,7 @@ namespace iTManager
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -207,7 +207,7 @@ namespace iTManager
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }
@@ -246,7 +246,7 @@ namespace iTManager
 	/// </summary>
 	public class FadeTo : IiTweenProperty
 	{
-		public iTweenBase.NamedValueColor NamedColorValue { get; set; }
+		public iTween.NamedValueColor NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		/// <summary>
 		/// Null leaves alpha unset, which is distinct from 0.
@@ -260,7 +260,7 @@ namespace iTManager
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -274,7 +274,7 @@ namespace iTManager
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }
@@ -316,7 +316,7 @@ namespace iTManager
 		/// Hidden here, unlike on the other fade and colour types. Setting it therefore requires a
 		/// cast to IiTweenProperty.
 		/// </summary>
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		/// <summary>
 		/// The only fade-level option exposed on this type. amount_float is hidden.
@@ -330,7 +330,7 @@ namespace iTManager
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		float? IiTweenProperty.delay { get; set; }
-		iTweenBase.EaseType IiTweenProperty.easetype { get; set; }
+		iTween.EaseType IiTweenProperty.easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -344,7 +344,7 @@ namespace iTManager
 		Transform IiTweenProperty.looktarget_Transform { get; set; }
 		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		iTweenBase.LoopType IiTweenProperty.looptype { get; set; }
+		iTween.LoopType IiTweenProperty.looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		string IiTweenProperty.name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }
@@ -381,7 +381,7 @@ namespace iTManager
 	/// </summary>
 	public class LookFrom : IiTweenProperty
 	{
-		iTweenBase.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+		iTween.NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
 		float? IiTweenProperty.a { get; set; }
 		float? IiTweenProperty.alpha { get; set; }
 		float? IiTweenProperty.amount_float { get; set; }
@@ -395,7 +395,7 @@ namespace iTManager
 		float? IiTweenProperty.b { get; set; }
 		Color? IiTweenProperty.color { get; set; }
 		public float? delay { get; set; }
-		public iTweenBase.EaseType easetype { get; set; }
+		public iTween.EaseType easetype { get; set; }
 		Color? IiTweenProperty.from_Color { get; set; }
 		Rect? IiTweenProperty.from_Rect { get; set; }
 		Vector2? IiTweenProperty.from_Vector2 { get; set; }
@@ -416,7 +416,7 @@ namespace iTManager
 		/// </summary>
 		public Vector3? looktarget_Vector3 { get; set; }
 		float? IiTweenProperty.looktime { get; set; }
-		public iTweenBase.LoopType looptype { get; set; }
+		public iTween.LoopType looptype { get; set; }
 		bool IiTweenProperty.movetopath { get; set; }
 		public string name { get; set; }
 		bool IiTweenProperty.orienttopath { get; set; }

@@ -81,7 +81,7 @@ namespace iTManager
 
 		/// <summary>
 		/// MoveAdd and MoveBy both take an amount, but each builds its own settings object and
-		/// calls its own iTweenBase method.
+		/// calls its own iTween method.
 		/// </summary>
 		public static void MoveAdd(this GameObject obj, Vector3 amount, float time)
 		{
@@ -205,13 +205,13 @@ namespace iTManager
 		public static iTweenEvent AudioFrom(this GameObject obj, AudioFrom audioFrom)
 		{
 			// ToHastable runs here, when the event is made, not when it is started. Only the call
-			// into iTweenBase waits in the lambda until Start runs.
-			return new iTweenEvent(obj, audioFrom.ToHastable(), (o, h)=>iTweenBase.AudioFrom(o, h));
+			// into iTween waits in the lambda until Start runs.
+			return new iTweenEvent(obj, audioFrom.ToHastable(), (o, h)=>iTween.AudioFrom(o, h));
 		}
 
 		public static iTweenEvent AudioTo(this GameObject obj, AudioTo audioTo)
 		{
-			return new iTweenEvent(obj, audioTo.ToHastable(), (o, h)=>iTweenBase.AudioTo(o, h));
+			return new iTweenEvent(obj, audioTo.ToHastable(), (o, h)=>iTween.AudioTo(o, h));
 		}
 
 		/// <summary>
@@ -220,162 +220,162 @@ namespace iTManager
 		/// </summary>
 		public static void AudioUpdate(this GameObject obj, AudioUpdate audioUpdate)
 		{
-			new iTweenEvent(obj, audioUpdate.ToHastable(), (o, h) => iTweenBase.AudioUpdate(o, h)).Start();
+			new iTweenEvent(obj, audioUpdate.ToHastable(), (o, h) => iTween.AudioUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent ColorFrom(this GameObject obj, ColorFrom colorFrom)
 		{
-			return new iTweenEvent(obj, colorFrom.ToHastable(), (o, h)=>iTweenBase.ColorFrom(o, h));
+			return new iTweenEvent(obj, colorFrom.ToHastable(), (o, h)=>iTween.ColorFrom(o, h));
 		}
 
 		public static iTweenEvent ColorTo(this GameObject obj, ColorTo colorTo)
 		{
-			return new iTweenEvent(obj, colorTo.ToHastable(), (o, h)=>iTweenBase.ColorTo(o, h));
+			return new iTweenEvent(obj, colorTo.ToHastable(), (o, h)=>iTween.ColorTo(o, h));
 		}
 			
 		public static void ColorUpdate(this GameObject obj, ColorUpdate colorUpdate)
 		{
-			new iTweenEvent(obj, colorUpdate.ToHastable(), (o, h)=>iTweenBase.ColorUpdate(o, h)).Start();
+			new iTweenEvent(obj, colorUpdate.ToHastable(), (o, h)=>iTween.ColorUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent FadeFrom(this GameObject obj, FadeFrom fadeFrom)
 		{
-			return new iTweenEvent(obj, fadeFrom.ToHastable(), (o, h)=>iTweenBase.FadeFrom(o, h));
+			return new iTweenEvent(obj, fadeFrom.ToHastable(), (o, h)=>iTween.FadeFrom(o, h));
 		}
 
 		public static iTweenEvent FadeTo(this GameObject obj, FadeTo fadeTo)
 		{
-			return new iTweenEvent(obj, fadeTo.ToHastable(), (o, h)=>iTweenBase.FadeTo(o, h));
+			return new iTweenEvent(obj, fadeTo.ToHastable(), (o, h)=>iTween.FadeTo(o, h));
 		}
 
 		public static void FadeUpdate(this GameObject obj, FadeUpdate fadeUpdate)
 		{
-			new iTweenEvent(obj, fadeUpdate.ToHastable(), (o, h)=>iTweenBase.FadeUpdate(o, h)).Start();
+			new iTweenEvent(obj, fadeUpdate.ToHastable(), (o, h)=>iTween.FadeUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent LookFrom(this GameObject obj, LookFrom lookFrom)
 		{
-			return new iTweenEvent(obj, lookFrom.ToHastable(), (o, h)=>iTweenBase.LookFrom(o, h));
+			return new iTweenEvent(obj, lookFrom.ToHastable(), (o, h)=>iTween.LookFrom(o, h));
 		}
 
 		public static iTweenEvent LookTo(this GameObject obj, LookTo lookTo)
 		{
-			return new iTweenEvent(obj, lookTo.ToHastable(), (o, h)=>iTweenBase.LookTo(o, h));
+			return new iTweenEvent(obj, lookTo.ToHastable(), (o, h)=>iTween.LookTo(o, h));
 		}
 
 		public static void LookUpdate(this GameObject obj, LookUpdate lookUpdate)
 		{
-			new iTweenEvent(obj, lookUpdate.ToHastable(), (o, h)=>iTweenBase.LookUpdate(o, h)).Start();
+			new iTweenEvent(obj, lookUpdate.ToHastable(), (o, h)=>iTween.LookUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent MoveAdd(this GameObject obj, MoveAdd moveAdd)
 		{
-			return new iTweenEvent(obj, moveAdd.ToHastable(), (o, h)=>iTweenBase.MoveAdd(o, h));
+			return new iTweenEvent(obj, moveAdd.ToHastable(), (o, h)=>iTween.MoveAdd(o, h));
 		}
 
 		public static iTweenEvent MoveBy(this GameObject obj, MoveBy moveBy)
 		{
-			return new iTweenEvent(obj, moveBy.ToHastable(), (o, h)=>iTweenBase.MoveBy(o, h));
+			return new iTweenEvent(obj, moveBy.ToHastable(), (o, h)=>iTween.MoveBy(o, h));
 		}
 
 		public static iTweenEvent MoveFrom(this GameObject obj, MoveFrom moveFrom)
 		{
-			return new iTweenEvent(obj, moveFrom.ToHastable(), (o, h)=>iTweenBase.MoveFrom(o, h));
+			return new iTweenEvent(obj, moveFrom.ToHastable(), (o, h)=>iTween.MoveFrom(o, h));
 		}
 
 		public static iTweenEvent MoveTo(this GameObject obj, MoveTo moveTo)
 		{
-			return new iTweenEvent(obj, moveTo.ToHastable(), (o, h)=>iTweenBase.MoveTo(o, h));
+			return new iTweenEvent(obj, moveTo.ToHastable(), (o, h)=>iTween.MoveTo(o, h));
 		}
 
 		public static void MoveUpdate(this GameObject obj, MoveUpdate moveUpdate)
 		{
-			new iTweenEvent( obj, moveUpdate.ToHastable(), (o, h)=>iTweenBase.MoveUpdate(o, h)).Start();
+			new iTweenEvent( obj, moveUpdate.ToHastable(), (o, h)=>iTween.MoveUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent PunchPosition(this GameObject obj, PunchPosition punchPosition)
 		{
-			return new iTweenEvent(obj, punchPosition.ToHastable(), (o, h)=>iTweenBase.PunchPosition(o, h));
+			return new iTweenEvent(obj, punchPosition.ToHastable(), (o, h)=>iTween.PunchPosition(o, h));
 		}
 
 		public static iTweenEvent PunchRotation(this GameObject obj, PunchRotation punchRotation)
 		{
-			return new iTweenEvent(obj, punchRotation.ToHastable(), (o, h)=>iTweenBase.PunchRotation(o, h));
+			return new iTweenEvent(obj, punchRotation.ToHastable(), (o, h)=>iTween.PunchRotation(o, h));
 		}
 
 		public static iTweenEvent PunchScale(this GameObject obj, PunchScale punchScale)
 		{
-			return new iTweenEvent(obj, punchScale.ToHastable(), (o, h)=>iTweenBase.PunchScale(o, h));
+			return new iTweenEvent(obj, punchScale.ToHastable(), (o, h)=>iTween.PunchScale(o, h));
 		}
 
 		public static iTweenEvent RotateAdd(this GameObject obj, RotateAdd rotateAdd)
 		{
-			return new iTweenEvent(obj, rotateAdd.ToHastable(), (o, h)=>iTweenBase.RotateAdd(o, h));
+			return new iTweenEvent(obj, rotateAdd.ToHastable(), (o, h)=>iTween.RotateAdd(o, h));
 		}
 
 		public static iTweenEvent RotateBy(this GameObject obj, RotateBy rotateBy)
 		{
-			return new iTweenEvent(obj, rotateBy.ToHastable(), (o, h)=>iTweenBase.RotateBy(o, h));
+			return new iTweenEvent(obj, rotateBy.ToHastable(), (o, h)=>iTween.RotateBy(o, h));
 		}
 
 		public static iTweenEvent RotateFrom(this GameObject obj, RotateFrom rotateFrom)
 		{
-			return new iTweenEvent(obj, rotateFrom.ToHastable(), (o, h)=>iTweenBase.RotateFrom(o, h));
+			return new iTweenEvent(obj, rotateFrom.ToHastable(), (o, h)=>iTween.RotateFrom(o, h));
 		}
 
 		public static iTweenEvent RotateTo(this GameObject obj, RotateTo rotateTo)
 		{
-			return new iTweenEvent(obj, rotateTo.ToHastable(), (o, h)=>iTweenBase.RotateTo(o, h));
+			return new iTweenEvent(obj, rotateTo.ToHastable(), (o, h)=>iTween.RotateTo(o, h));
 		}
 
 		public static void RotateUpdate(this GameObject obj, RotateUpdate rotateUpdate)
 		{
-			new iTweenEvent(obj, rotateUpdate.ToHastable(), (o, h)=>iTweenBase.RotateUpdate(o, h)).Start();
+			new iTweenEvent(obj, rotateUpdate.ToHastable(), (o, h)=>iTween.RotateUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent ScaleAdd(this GameObject obj, ScaleAdd scaleAdd)
 		{
-			return new iTweenEvent(obj, scaleAdd.ToHastable(), (o, h)=>iTweenBase.ScaleAdd(o, h));
+			return new iTweenEvent(obj, scaleAdd.ToHastable(), (o, h)=>iTween.ScaleAdd(o, h));
 		}
 
 		public static iTweenEvent ScaleBy(this GameObject obj, ScaleBy scaleBy)
 		{
-			return new iTweenEvent(obj, scaleBy.ToHastable(), (o, h)=>iTweenBase.ScaleBy(o, h));
+			return new iTweenEvent(obj, scaleBy.ToHastable(), (o, h)=>iTween.ScaleBy(o, h));
 		}
 
 		public static iTweenEvent ScaleFrom(this GameObject obj, ScaleFrom scaleFrom)
 		{
-			return new iTweenEvent(obj, scaleFrom.ToHastable(), (o, h)=>iTweenBase.ScaleFrom(o, h));
+			return new iTweenEvent(obj, scaleFrom.ToHastable(), (o, h)=>iTween.ScaleFrom(o, h));
 		}
 
 		public static iTweenEvent ScaleTo(this GameObject obj, ScaleTo scaleTo)
 		{
-			return new iTweenEvent(obj, scaleTo.ToHastable(), (o, h)=>iTweenBase.ScaleTo(o, h));
+			return new iTweenEvent(obj, scaleTo.ToHastable(), (o, h)=>iTween.ScaleTo(o, h));
 		}
 
 		public static void ScaleUpdate(this GameObject obj, ScaleUpdate scaleUpdate)
 		{
-			new iTweenEvent(obj, scaleUpdate.ToHastable(), (o, h)=>iTweenBase.ScaleUpdate(o, h)).Start();
+			new iTweenEvent(obj, scaleUpdate.ToHastable(), (o, h)=>iTween.ScaleUpdate(o, h)).Start();
 		}
 
 		public static iTweenEvent ShakePosition(this GameObject obj, ShakePosition shakePosition)
 		{
-			return new iTweenEvent(obj, shakePosition.ToHastable(), (o, h)=>iTweenBase.ShakePosition(o, h));
+			return new iTweenEvent(obj, shakePosition.ToHastable(), (o, h)=>iTween.ShakePosition(o, h));
 		}
 
 		public static iTweenEvent ShakeRotation(this GameObject obj, ShakeRotation shakeRotation)
 		{
-			return new iTweenEvent(obj, shakeRotation.ToHastable(), (o, h)=>iTweenBase.ShakeRotation(o, h));
+			return new iTweenEvent(obj, shakeRotation.ToHastable(), (o, h)=>iTween.ShakeRotation(o, h));
 		}
 
 		public static iTweenEvent ShakeScale(this GameObject obj, ShakeScale shakeScale)
 		{
-			return new iTweenEvent(obj, shakeScale.ToHastable(), (o, h)=>iTweenBase.ShakeScale(o, h));
+			return new iTweenEvent(obj, shakeScale.ToHastable(), (o, h)=>iTween.ShakeScale(o, h));
 		}
 
 		public static iTweenEvent Stab(this GameObject obj, Stab stab)
 		{
-			return new iTweenEvent(obj, stab.ToHastable(), (o, h)=>iTweenBase.Stab(o, h));
+			return new iTweenEvent(obj, stab.ToHastable(), (o, h)=>iTween.Stab(o, h));
 		}
 
 		/// <summary>
@@ -384,7 +384,7 @@ namespace iTManager
 		/// </summary>
 		public static iTweenEvent ValueTo(this GameObject obj, ValueTo valueTo)
 		{
-			return new iTweenEvent(obj, valueTo.ToHastable(), (o, h)=>iTweenBase.ValueTo(o, h));
+			return new iTweenEvent(obj, valueTo.ToHastable(), (o, h)=>iTween.ValueTo(o, h));
 		}
 	}
 }

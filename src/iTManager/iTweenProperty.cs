@@ -29,9 +29,9 @@ namespace iTManager
 				// are kept when true, but includechildren and movetopath are kept either way
 				// because their default is true.
 				if (
-					type.Equals(typeof(iTweenBase.EaseType)) && (iTweenBase.EaseType)val != iTweenBase.EaseType.none ||
-					type.Equals(typeof(iTweenBase.LoopType)) && (iTweenBase.LoopType)val != iTweenBase.LoopType.none ||
-					type.Equals(typeof(iTweenBase.NamedValueColor)) && (iTweenBase.NamedValueColor)val != iTweenBase.NamedValueColor._Color ||
+					type.Equals(typeof(iTween.EaseType)) && (iTween.EaseType)val != iTween.EaseType.none ||
+					type.Equals(typeof(iTween.LoopType)) && (iTween.LoopType)val != iTween.LoopType.none ||
+					type.Equals(typeof(iTween.NamedValueColor)) && (iTween.NamedValueColor)val != iTween.NamedValueColor._Color ||
 					type.Equals(typeof(Space)) && (Space)val != Space.Self ||
 					type.Equals(typeof(string)) && val != null && (string)val != string.Empty ||
 					type.Equals(typeof(bool)) && ((bool)val == true || ((key == "includechildren" || key == "movetopath") && (bool)val != true)) || //デフォルトtrueの奴を対応

@@ -1,7 +1,7 @@
 using System.Collections;
 using UnityEngine;
 using UnityEngine.UI;
-using static iTweenBase;
+using static iTween;
 
 
 namespace iTManager

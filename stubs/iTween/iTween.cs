@@ -1,7 +1,7 @@
-// Stand-in for the iTween tweening plug-in's class (named iTweenBase here): the static calls that
-// iTManager makes, each taking the target and the Hashtable that iTweenProperty.GetProperties
-// builds; real tweens over frames from its time, delay, easetype, looptype, ignoretimescale and
-// the values that each call names.
+// Stand-in for the iTween tweening plug-in's class: the static calls that iTManager makes, each
+// taking the target and the Hashtable that iTweenProperty.GetProperties builds; real tweens over
+// frames from its time, delay, easetype, looptype, ignoretimescale and the values that each call
+// names.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -9,7 +9,7 @@ using System.Linq;
 using UnityEngine;
 using UnityEngine.UI;
 
-public static class iTweenBase
+public static class iTween
 {
     public enum EaseType { none, linear, easeInQuad, easeOutQuad, easeInOutQuad }
     public enum LoopType { none, loop, pingPong }
@@ -28,7 +28,7 @@ public static class iTweenBase
 
     static readonly List<Tween> tweens = new List<Tween>();
 
-    static iTweenBase()
+    static iTween()
     {
         Engine.OnFrame += Update;
         Engine.OnReset += () => tweens.Clear();
