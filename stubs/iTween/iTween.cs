@@ -88,7 +88,7 @@ public static class iTween
     static Action<Vector3> Setter(Transform t, string what, bool local) =>
         what == "scale" ? v => t.localScale = v
         : what == "rotation" ? (local ? v => t.localEulerAngles = v : v => t.eulerAngles = v)
-        : local ? v => t.localPosition = v : (Action<Vector3>)(v => t.position = v);
+        : local ? v => t.localPosition = v : v => t.position = v;
 
     /// <summary>The named value (a Vector3 or a Transform's), with x, y and z set one by one.</summary>
     static Vector3 Value(Hashtable args, string key, string what, Vector3 current)
@@ -180,7 +180,7 @@ public static class iTween
         IEnumerable<Component> parts = Get(args, "includechildren", false)
             ? go.GetComponentsInChildren<Component>(true) : go.GetComponents<Component>();
         return parts.Select(p => p is SpriteRenderer s ? (() => s.color, c => s.color = c)
-                : p is Graphic g ? (() => g.color, (Action<Color>)(c => g.color = c)) : ((Func<Color>, Action<Color>)?)null)
+                : p is Graphic g ? (() => g.color, c => g.color = c) : ((Func<Color>, Action<Color>)?)null)
             .Where(p => p != null).Select(p => p.Value).ToList();
     }
 

@@ -148,7 +148,7 @@ namespace DradaLin.Common
             {
                 SupporterDataSources supporterDataSources = new SupporterDataSources();
                 supporterDataSources.id = i;
-                supporterDataSources.level = 9;
+                supporterDataSources.level = gameSystem.supporterMaxLevel;
                 supporterDataSources.levelAttack = 10;
                 dataSources.LstSupporterDataSources.Add(supporterDataSources);
             }

@@ -94,8 +94,7 @@ namespace DradaLin.ScreenSupporterSelect
 
 		public PowerSpawnEnergy ApplyDataEnergy()
 		{
-			PowerSpawnEnergy  powerSpawnEnergy = new PowerSpawnEnergy ();
-			powerSpawnEnergy = GameData.Instance.dataSources.towerData.powerSpawnEnergy.ToDerived<PowerSpawnEnergy> ();
+			PowerSpawnEnergy  powerSpawnEnergy = GameData.Instance.dataSources.towerData.powerSpawnEnergy.ToDerived<PowerSpawnEnergy> ();
 			// The speed item cuts the energy time by 40%, once only: 10 s becomes 6 s.
 			// itemSkillTypes must already exist.
 			foreach (var item in itemSkillTypes) {

@@ -30,8 +30,8 @@ namespace DradaLin.UpdateSupporter
             property.attack_level.text = "+" + (supporterData.levelAttack-1);
             property.hp_text.text = ((int)supporterData.hp).ToString();
             property.damage_text.text = ((int)supporterData.damage).ToString();
-            // Level 9 is the cap, so upgrades are allowed only for levels 1 to 8.
-            property.buttonUpdate.interactable = supporterData.level < 9 ? true : false;
+            // Upgrades stop at the level cap, so only a level below it can be raised.
+            property.buttonUpdate.interactable = supporterData.level < GameSystem.Instance.supporterMaxLevel ? true : false;
             this.gameObject.SetActive(true);
             if (_isUnlock)
             {
@@ -57,7 +57,7 @@ namespace DradaLin.UpdateSupporter
             property.level_text.text = "Lv " + supporterData.level;
             property.hp_text.text = ((int)supporterData.hp).ToString();
             property.damage_text.text = ((int)supporterData.damage).ToString();
-            property.buttonUpdate.interactable = supporterData.level < 9 ? true : false;
+            property.buttonUpdate.interactable = supporterData.level < GameSystem.Instance.supporterMaxLevel ? true : false;
 
             /** Update data to data */
             GameData.Instance.supporterDataController.UpdateSupporterLevelOnList(supporterData);

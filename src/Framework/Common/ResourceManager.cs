@@ -29,7 +29,7 @@ namespace Framework.Common
             GameObject obj = Resources.Load(path) as GameObject;
             if (obj != null)
             {
-                GameObject gameObj = (GameObject)GameObject.Instantiate(obj);
+                GameObject gameObj = GameObject.Instantiate(obj);
                 // Drops the "(Clone)" suffix Unity adds so the copy keeps the prefab's name.
                 gameObj.name = obj.name;
                 return gameObj;
