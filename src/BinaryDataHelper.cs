@@ -14,8 +14,7 @@ public class BinaryDataHelper
     /// </summary>
     public static byte[] GetCompressByte(string string_data)
     {
-        byte[] my_byte = System.Text.Encoding.UTF8.GetBytes(string_data);
-        return my_byte;
+        return System.Text.Encoding.UTF8.GetBytes(string_data);
     }
 
     public static void WriteBinaryData(string path, string Data)

@@ -414,13 +414,11 @@ public class EnemyBase : MonoBehaviour
     // ------------------ atack player ---------------------
     protected void CheckAttackPlayer(Collider2D _collider2D)
     {
-        var _target = _collider2D;
-
-        if (_target != null)
+        if (_collider2D != null)
         {
             if (enemyData.attackType == EnemyAttackType.NORMAL_ATTACK)
             {
-                _coroutineAttack = StartCoroutine(IEAttack(_target));
+                _coroutineAttack = StartCoroutine(IEAttack(_collider2D));
             } else if (enemyData.attackType == EnemyAttackType.BULLET_ATTACK)
             {
                 _coroutineAttack = StartCoroutine(IEBulletAttack());

@@ -97,10 +97,9 @@ public class TimerSystem : MonoBehaviour
                     // Loading each frame re-reads the saved ticks and works out the elapsed
                     // seconds again.
                     LoadTime();
-                    double duration = timerSaver.Duration;
                     // Example: a save 90000 s ago gives 25 hours, which is at least 24, so the
                     // reward unlocks.
-                    if (timerSaver.GetTimeSpanByDuration(duration).TotalHours >= 24.0d)
+                    if (timerSaver.GetTimeSpanByDuration(timerSaver.Duration).TotalHours >= 24.0d)
                     {
                         isActived = true;
                         isStartTime = false;
@@ -167,8 +166,7 @@ public class TimerSystem : MonoBehaviour
             TimeSpan t = TimeSpan.FromSeconds(Duration);
             // Only hours, minutes and seconds are shown, so days drop out: 90000 s prints
             // "01:00:00".
-            string time = string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
-            return time;
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
         }
 
 
@@ -176,24 +174,20 @@ public class TimerSystem : MonoBehaviour
         {
             get
             {
-                TimeSpan t = TimeSpan.FromSeconds(Duration);
-                return t;
+                return TimeSpan.FromSeconds(Duration);
             }
         }
 
         public TimeSpan GetTimeSpanByDuration(double _time_duration)
         {
-            TimeSpan t = TimeSpan.FromSeconds(_time_duration);
-            return t;
+            return TimeSpan.FromSeconds(_time_duration);
         }
 
         public string GetTimeFormat(double _seconds)
         {
             TimeSpan t = TimeSpan.FromSeconds(_seconds);
 
-            string time = string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
-
-            return time;
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
         }
 
     }

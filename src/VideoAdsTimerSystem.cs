@@ -87,11 +87,8 @@ public class VideoAdsTimerSystem : MonoBehaviour
                 {
                     // Reloaded every frame so the duration follows the current clock.
                     LoadTime();
-                    double _duration = timerSaver.Duration;
-                    TimeSpan _times = timerSaver.GetTimeSpanByDuration(_duration);
-
                     // An hour since the saved timestamp unlocks the ad and ends the countdown.
-                    if (_times.TotalHours >= 1)
+                    if (timerSaver.GetTimeSpanByDuration(timerSaver.Duration).TotalHours >= 1)
                     {
                         isActived = true;
                         isStartTime = false;
@@ -149,35 +146,25 @@ public class VideoAdsTimerSystem : MonoBehaviour
         public string GetTimeFormat()
         {
             TimeSpan t = TimeSpan.FromSeconds(Duration);
-            string _timer = string.Format("{0:D2}:{1:D2}:{2:D2}",
-                                        t.Hours,
-                                        t.Minutes,
-                                        t.Seconds);
-            return _timer;
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
         }
         public TimeSpan GetTimeSpan
         {
             get
             {
-                TimeSpan t = TimeSpan.FromSeconds(Duration);
-                return t;
+                return TimeSpan.FromSeconds(Duration);
             }
         }
 
         public TimeSpan GetTimeSpanByDuration(double _time_duration)
         {
-            TimeSpan t = TimeSpan.FromSeconds(_time_duration);
-            return t;
+            return TimeSpan.FromSeconds(_time_duration);
         }
 
         public string GetTimeFormat(double _seconds)
         {
             TimeSpan t = TimeSpan.FromSeconds(_seconds);
-            string _timer = string.Format("{0:D2}:{1:D2}:{2:D2}",
-                                        t.Hours,
-                                        t.Minutes,
-                                        t.Seconds);
-            return _timer;
+            return string.Format("{0:D2}:{1:D2}:{2:D2}", t.Hours, t.Minutes, t.Seconds);
         }
     }
 }

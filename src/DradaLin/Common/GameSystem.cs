@@ -120,8 +120,7 @@ namespace DradaLin.Common
         {
             // Rebuilds the selection from current source data so saved helpers pick up level
             // changes; ids no longer owned are dropped.
-            List<SupporterData> supporterDataSelected_new = GetSupporterDataSelectNew(lst_supporterdatas_selected);
-            lst_supporterdatas_selected = supporterDataSelected_new;
+            lst_supporterdatas_selected = GetSupporterDataSelectNew(lst_supporterdatas_selected);
             SaveSupporterSelected();
         }
 

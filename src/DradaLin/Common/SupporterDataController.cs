@@ -64,12 +64,11 @@ namespace DradaLin.Common{
 
 		public SupporterDataSources ConvertSupporterDataSources(SupporterData _supporterData){
 			
-			SupporterDataSources 	supporterDataSources = new SupporterDataSources(){
+			return new SupporterDataSources(){
 				id = _supporterData.id,
 				level = _supporterData.level,
 				levelAttack = _supporterData.levelAttack
 			};
-			return supporterDataSources;
 		}
 		public SupporterDataSources  UpdateLevelSupporter(int current_supporter_id){
 			SupporterDataSources s = new SupporterDataSources();

@@ -54,8 +54,7 @@ namespace DradaLin.ScreenSupporterSelect
 		/// <param name="_supporterData">Supporter data.</param>
 		public SupporterData ApplySupporterData(SupporterData _supporterData)
 		{
-			SupporterData supporterData = ApplyData (_supporterData);
-			return supporterData;
+			return ApplyData (_supporterData);
 		}
 		/// <summary>
 		/// Determines whether this instance is has skill.
@@ -66,8 +65,7 @@ namespace DradaLin.ScreenSupporterSelect
 			if (itemSkillTypes == null) {
 				return false;
 			}
-			bool result = itemSkillTypes.Count > 0  ? true : false;
-			return  result;
+			return itemSkillTypes.Count > 0;
 		}
 
 		/// <summary>
@@ -147,8 +145,7 @@ namespace DradaLin.ScreenSupporterSelect
 		/// <param name="percentage">Percentage.</param>
 		private float GetSkillItemIncreaseHP(float max_hp, float percentage)
 		{
-			float hp_level = (max_hp * percentage) / 100;
-			return hp_level;
+			return (max_hp * percentage) / 100;
 		}
 
 		/// <summary>
@@ -159,23 +156,20 @@ namespace DradaLin.ScreenSupporterSelect
 		/// <param name="percentage">Percentage.</param>
 		private float GetSkillItemIncreaseATK(float max_ATK, float percentage)
 		{
-			float ATK_level = (max_ATK * percentage) / 100;
-			return ATK_level;
+			return (max_ATK * percentage) / 100;
 		}
 
 
 		private float GetSkillItemIncreaseSpeed(float speed, float percentage)
 		{
-			float Speed_level = (speed * percentage) / 100;
-			return Speed_level;
+			return (speed * percentage) / 100;
 		}
 
 
 		private int GetGemBonusMore(int gemBonus_level, float percentage)
 		{
-			float gemBonus = (gemBonus_level * percentage) / 100;
 			// The cast truncates toward zero, so 2.7 becomes 2.
-			return (int)gemBonus;
+			return (int)((gemBonus_level * percentage) / 100);
 		}
 
 

@@ -136,9 +136,8 @@ namespace DradaLin.ScreenSupporterSelect
 				.Where (e => e.type == suptype).ToList ();
 			// If no supporter has the type, the first configured supporter is used. An empty
 			// configuration list throws.
-			SupporterData data = lstSuppenders.Count > 0 ? lstSuppenders [Random.Range (0, lstSuppenders.Count)] : 
+			return lstSuppenders.Count > 0 ? lstSuppenders [Random.Range (0, lstSuppenders.Count)] : 
 				GameData.Instance.dataConfiguration.Lst_supporterDatas[0];
-			return data;
 		}
 		/// <summary>
 		/// Back this instance.

@@ -21,23 +21,18 @@ namespace DradaLin.UpdateSupporter
         /// </summary>
         void SpawnItemSupporterUpdate()
         {
-            GameObject _item;
-            RectTransform _rect;
-            Vector3 _pos;
-            ItemBoost _itemBoost;
             foreach (ItemData _itemData in GameData.Instance.dataSources.LstItemDatas)
             {
-                _item = Instantiate(prefab);
+                GameObject _item = Instantiate(prefab);
                 _item.transform.SetParent(conten);
                 _item.transform.localScale = Vector3.one;
-                _rect = _item.GetComponent<RectTransform>();
+                RectTransform _rect = _item.GetComponent<RectTransform>();
                 // Reparenting with the world position kept can leave a nonzero z; z is zeroed so
                 // every item sits on the content plane.
-                _pos = _rect.anchoredPosition3D;
+                Vector3 _pos = _rect.anchoredPosition3D;
                 _pos.z = 0;
                 _rect.anchoredPosition3D = _pos;
-                _itemBoost = _item.GetComponent<ItemBoost>();
-                _itemBoost.SetInfo(_itemData);
+                _item.GetComponent<ItemBoost>().SetInfo(_itemData);
                 _item.gameObject.SetActive(true);
             }
         }

@@ -21,10 +21,8 @@ namespace DradaLin.UpdateSupporter
 
         void SpawnItem(DataSpawnType _TYPE)
         {
-            TowerBase _towerData;
-            TowerItem _item;
-            _towerData = GetData(_TYPE);
-            _item = GetTowerItem();
+            TowerBase _towerData = GetData(_TYPE);
+            TowerItem _item = GetTowerItem();
             _item.SetInfo(_towerData, _TYPE);
         }
 
@@ -47,8 +45,7 @@ namespace DradaLin.UpdateSupporter
 
         TowerItem GetTowerItem()
         {
-            GameObject _item;
-            _item = Instantiate(_prefab);
+            GameObject _item = Instantiate(_prefab);
             // SetParent keeps the world transform by default, which can alter local scale, so
             // scale is reset to one after reparenting.
             _item.transform.SetParent(_content);

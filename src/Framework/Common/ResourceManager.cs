@@ -20,8 +20,7 @@ namespace Framework.Common
 
         public static T[] loadAll<T>(string _PathRessource)
         {
-            T[] allObject = Resources.LoadAll(_PathRessource, typeof(T)).Cast<T>().ToArray();
-            return allObject;
+            return Resources.LoadAll(_PathRessource, typeof(T)).Cast<T>().ToArray();
         }
 
         private static GameObject loadOriginalPrefab(string path)
