@@ -1,0 +1,137 @@
+using System.Collections;
+using UnityEngine;
+using UnityEngine.UI;
+using static iTween;
+
+
+namespace iTManager
+{
+	/// <summary>
+	/// Settings holder for adding rotation on top of the current rotation. It is the first holder
+	/// in this file to expose easetype and speed.
+	/// </summary>
+	public class RotateAdd : IiTweenProperty
+	{
+		public System.Collections.Hashtable ToHastable()
+		{
+			return iTweenProperty.GetProperties(this);
+		}
+
+		NamedValueColor IiTweenProperty.NamedColorValue { get; set; }
+
+		float? IiTweenProperty.a { get; set; }
+
+		float? IiTweenProperty.alpha { get; set; }
+
+		float? IiTweenProperty.amount_float { get; set; }
+
+		/// <summary>
+		/// The rotation to add on each axis. For example, with a current y rotation of 90, adding
+		/// (0, 45, 0) ends at a y rotation of 135.
+		/// </summary>
+		public Vector3? amount_Vector3 { get; set; }
+
+		AudioClip IiTweenProperty.audioclip { get; set; }
+
+		AudioSource IiTweenProperty.audiosource { get; set; }
+
+		string IiTweenProperty.axis { get; set; }
+
+		float? IiTweenProperty.b { get; set; }
+
+		Color? IiTweenProperty.color { get; set; }
+
+		public float? delay { get; set; }
+
+		/// <summary>
+		/// EaseType is a non-nullable enum, so it always has a value. If the caller sets nothing,
+		/// it is the enum's first member.
+		/// </summary>
+		public EaseType easetype { get; set; }
+
+		Color? IiTweenProperty.from_Color { get; set; }
+
+		Rect? IiTweenProperty.from_Rect { get; set; }
+
+		Vector2? IiTweenProperty.from_Vector2 { get; set; }
+
+		Vector3? IiTweenProperty.from_Vector3 { get; set; }
+
+		float? IiTweenProperty.from_float { get; set; }
+
+		float? IiTweenProperty.g { get; set; }
+
+		public bool ignoretimescale { get; set; }
+
+		bool IiTweenProperty.includechildren { get; set; }
+
+		bool IiTweenProperty.islocal { get; set; }
+
+		float? IiTweenProperty.lookahead { get; set; }
+
+		Transform IiTweenProperty.looktarget_Transform { get; set; }
+
+		Vector3? IiTweenProperty.looktarget_Vector3 { get; set; }
+
+		float? IiTweenProperty.looktime { get; set; }
+
+		public LoopType looptype { get; set; }
+
+		bool IiTweenProperty.movetopath { get; set; }
+
+		public string name { get; set; }
+
+		bool IiTweenProperty.orienttopath { get; set; }
+
+		Transform[] IiTweenProperty.path_Transform { get; set; }
+
+		Vector3[] IiTweenProperty.path_Vector3 { get; set; }
+
+		float? IiTweenProperty.pitch { get; set; }
+
+		Transform IiTweenProperty.position_Transform { get; set; }
+
+		Vector3? IiTweenProperty.position_Vector3 { get; set; }
+
+		float? IiTweenProperty.r { get; set; }
+
+		Transform IiTweenProperty.rotation_Transform { get; set; }
+
+		Vector3? IiTweenProperty.rotation_Vector3 { get; set; }
+
+		Transform IiTweenProperty.scale_Transform { get; set; }
+
+		Vector3? IiTweenProperty.scale_Vector3 { get; set; }
+
+		public Space space { get; set; }
+
+		/// <summary>
+		/// speed and time both decide how long the tween runs. Set only one of them, because which
+		/// one wins is up to the engine.
+		/// </summary>
+		public float? speed { get; set; }
+
+		/// <summary>
+		/// 移动时间，默认1s
+		/// </summary>
+		public float? time { get; set; }
+
+		Color? IiTweenProperty.to_Color { get; set; }
+
+		Rect? IiTweenProperty.to_Rect { get; set; }
+
+		Vector2? IiTweenProperty.to_Vector2 { get; set; }
+
+		Vector3? IiTweenProperty.to_Vector3 { get; set; }
+
+		float? IiTweenProperty.to_float { get; set; }
+
+		float? IiTweenProperty.volume { get; set; }
+
+		public float? x { get; set; }
+
+		public float? y { get; set; }
+
+		public float? z { get; set; }
+	}
+}
