@@ -10,9 +10,9 @@ public class BinaryDataHelper
     private const byte PrimitiveTypeByte = 2;
 
     /// <summary>
-    /// Plain UTF-8 encoding despite the name; nothing is compressed.
+    /// The string's UTF-8 bytes.
     /// </summary>
-    public static byte[] GetCompressByte(string string_data)
+    public static byte[] GetBytes(string string_data)
     {
         return System.Text.Encoding.UTF8.GetBytes(string_data);
     }
@@ -25,7 +25,7 @@ public class BinaryDataHelper
             File.Delete(path);
         }
 
-        byte[] _bdata = GetCompressByte(Data);
+        byte[] _bdata = GetBytes(Data);
         FileStream file = new FileStream(path, FileMode.OpenOrCreate, FileAccess.ReadWrite, FileShare.None, 1);
         BinaryWriter writer = new BinaryWriter(file);
         // Writes exactly the layout the reader checks: a 17-byte header record, an array record,

@@ -15,16 +15,16 @@ public  class Probability {
 
    
 
-    public Probability(float[] array_1,float[] array_2)
+    public Probability(float[] array_x,float[] array_y)
     {
-        GeneretPositionTarget(array_1,array_2);
+        GeneretPositionTarget(array_x,array_y);
     }
 
     public Probability(float x1,float x2,float y1,float y2)
     {
-        float[] array_1 = GenerateArrayByPoint(x1, x2);
-        float[] array_2 = GenerateArrayByPoint(y1, y2);
-        GeneretPositionTarget(array_1, array_2);
+        float[] array_x = GenerateArrayByPoint(x1, x2);
+        float[] array_y = GenerateArrayByPoint(y1, y2);
+        GeneretPositionTarget(array_x, array_y);
     }
 
 
@@ -54,15 +54,15 @@ public  class Probability {
     /// Adds one point per (x, y) pair with z = 0, x in the outer loop; 3 x values and 2 y values
     /// give 6 points.
     /// </summary>
-    private void GeneretPositionTarget(float[] array_1, float[] array_2)
+    private void GeneretPositionTarget(float[] array_x, float[] array_y)
     {
         if (position_Collections == null)
         {
             position_Collections = new List<Vector3>();
         }
-        foreach (var i in array_1)
+        foreach (var i in array_x)
         {
-            foreach (var j in array_2)
+            foreach (var j in array_y)
             {
                 position_Collections.Add(new Vector3(i, j, 0));
             }

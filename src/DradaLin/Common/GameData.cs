@@ -57,9 +57,9 @@ namespace DradaLin.Common
         {
             get
             {
-                // Initialize runs before ins is assigned? No: ins is set first, so re-entrant
-                // Instance calls during Initialize (GameSystem does this) get the half-built
-                // object instead of creating a second one.
+                // ins is set before Initialize runs, so re-entrant Instance calls during
+                // Initialize (GameSystem does this) get the half-built object instead of creating
+                // a second one.
                 if (ins == null)
                 {
                     ins = new GameObject("GameData").AddComponent<GameData>();

@@ -5,13 +5,10 @@ using DradaLin.Common;
 namespace DradaLin.ScreenSupporterSelect
 {
 	/// <summary>
-	/// Item skill controller.
+	/// Holds the items picked for the next battle and turns them into percentage boosts.
 	/// </summary>
 	public class ItemSkillController 
 	{
-		/// <summary>
-		/// Holds the items picked for the next battle and turns them into percentage boosts.
-		/// </summary>
 		private GameData gameData;
 		public GameSystem gameSystem;
 		public List<ItemSkillType> itemSkillTypes;
